@@ -1,0 +1,94 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The host's scene table: what each of the game's scenes held, as objects with their name, tag and
+/// scripts. The scenes' other references are filled by the engine stand-in with blank placeholders.
+/// </summary>
+public static class SceneTable
+{
+	public const string FirstScene = "Splash";
+
+	public static void Register()
+	{
+		Engine.Scenes[FirstScene] = Splash;
+		Engine.Scenes["OBSANOMainMenu"] = MainMenu;
+		Engine.Scenes["LevelScene"] = () => Game(false);
+		Engine.Scenes["Endless_01"] = () => Game(true);
+	}
+
+	static GameObject Make(string name, string tag, params Type[] scripts)
+	{
+		var go = new GameObject(name) { tag = tag };
+		foreach (Type script in scripts) go.AddComponent(script);
+		return go;
+	}
+
+	static void Splash()
+	{
+		Make("SplashScreen", "Untagged", typeof(SplashScreen));
+		Make("ItemsPrimeraVez", "Untagged", typeof(ItemsPrimeraVez));
+		Make("LoadingGoogle", "Untagged", typeof(LoadingGoogle));
+		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
+	}
+
+	static void MainMenu()
+	{
+		Make("Main Camera", "MainCamera", typeof(Main_Menu), typeof(LocksNiveles));
+		Make("Stars01", "Stars01", typeof(ConteoEstrellasPack01));
+		Make("FBController", "FBController", typeof(FBScript));
+		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
+		Make("LoadingGoogle", "Untagged", typeof(LoadingGoogle));
+		Make("EnergyBar", "Untagged", typeof(EnergyBar));
+		Make("Shop", "Untagged", typeof(TracesManager), typeof(SkinChest));
+		Make("TutorialShop", "Untagged", typeof(TutorialShop));
+		Make("Settings", "Untagged", typeof(EnglishItem), typeof(Vibrate_On_Off), typeof(LittleTranslator));
+		Make("Loading", "Untagged", typeof(ControladorIdiomaLoading));
+	}
+
+	static void Game(bool endless)
+	{
+		GameObject rig = Make("CamaraAMover", "GameOver", typeof(ControladorJuego), typeof(DetectorGiros),
+			typeof(GiroArriba), typeof(GiroAbajo), typeof(GiroIzquierda), typeof(GiroDerecha));
+		Make("Main Camera", "MainCamera").transform.parent = rig.transform;
+		Make("ControladorRuleta", "ControladorRuleta", typeof(ControladorBotonGratis));
+		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
+		Make("HUD", "Untagged", typeof(EndlessOLevel), typeof(MultiplierManager), typeof(EnergyBar), typeof(EnergyAnim), typeof(AvisoEnergyInGame));
+		Make("Results", "Untagged", typeof(ChestsManager), typeof(StarsSoundsController));
+		Make("Shop", "Untagged", typeof(TracesManager), typeof(SkinChest));
+		Make("Roulette", "Untagged", typeof(FreeSpinsNumber), typeof(AvisoGiroGratis), typeof(ColoresSelectores), typeof(TutorialRoullette));
+		Make("Tutorials", "Untagged", typeof(TutoCont), typeof(FirstTuto), typeof(TutorialShop));
+		Make("Player", "Untagged", typeof(PlayerControllerOBSANO), typeof(TraceGenerator), typeof(FollowFinger));
+		Make("Signs", "Untagged", typeof(ControladorIdioma));
+		Make("Loading", "Untagged", typeof(ControladorIdiomaLoading));
+		if (endless)
+		{
+			Make("Endless_01", "Untagged", typeof(Endless_01), typeof(ObsGenerator));
+			Make("CameraFollow", "Untagged", typeof(CameraFingerFollow));
+			return;
+		}
+		ControladorJuego juego = rig.GetComponent<ControladorJuego>();
+		juego.Tablero101 = Board("Tablero101", typeof(Nivel01_01));
+		juego.Tablero102 = Board("Tablero102", typeof(Nivel01_02));
+		juego.Tablero103 = Board("Tablero103", typeof(Nivel01_03));
+		juego.Tablero104 = Board("Tablero104", typeof(Nivel01_04));
+		juego.Tablero105 = Board("Tablero105", typeof(Nivel01_05));
+		juego.Tablero106 = Board("Tablero106", typeof(Nivel01_06));
+		juego.Tablero107 = Board("Tablero107", typeof(Nivel01_07));
+		juego.Tablero109 = Board("Tablero109", typeof(Nivel01_09));
+		juego.Tablero110 = Board("Tablero110", typeof(Nivel01_10));
+		juego.Tablero201 = Board("Tablero201", typeof(Nivel02_01));
+		juego.Tablero202 = Board("Tablero202", typeof(Nivel02_02));
+		juego.Tablero203 = Board("Tablero203", typeof(Nivel02_03));
+		juego.Tablero204 = Board("Tablero204", typeof(Nivel02_04));
+		juego.Tablero205 = Board("Tablero205", typeof(Nivel02_05));
+	}
+
+	// Each level's board is inactive until ControladorJuego.Start activates the chosen one.
+	static GameObject Board(string name, Type level)
+	{
+		GameObject board = Make(name, "Untagged", level, typeof(StopVel3sec));
+		board.SetActive(false);
+		return board;
+	}
+}

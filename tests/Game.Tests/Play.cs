@@ -1,0 +1,51 @@
+using System.IO;
+using System.Linq;
+using Assets.SimpleAndroidNotifications;
+using Facebook.Unity;
+using GooglePlayGames;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.Purchasing;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the game as the start does, on a fresh player with its own PlayerPrefs.</summary>
+static class Play
+{
+	public static StringWriter Log;
+
+	/// <summary>A new player: no objects, the given prefs file (null: empty prefs), the stand-ins reset.</summary>
+	public static void Boot(string prefsFile = null)
+	{
+		Engine.Reset();
+		Log = new StringWriter();
+		Engine.Output = Log;
+		PlayerPrefs.Open(prefsFile);
+		NotificationManager.Sent.Clear();
+		ShareSheet.Shared.Clear();
+		PlayGamesPlatform.Instance.SignOut();
+		PlayGamesPlatform.StoreFolder = null;
+		PlayGamesPlatform.Reported.Clear();
+		Advertisement.Result = ShowResult.Finished;
+		UnityPurchasing.Paying = false;
+		if (FB.IsLoggedIn) FB.LogOut();
+		SceneTable.Register();
+	}
+
+	/// <summary>Boots and loads a scene, then runs its first frame.</summary>
+	public static void Start(string scene = SceneTable.FirstScene, string prefsFile = null)
+	{
+		Boot(prefsFile);
+		Engine.LoadFirstScene(scene);
+		Engine.Frame();
+	}
+
+	public static string Do(string command) { return Program.Command(command); }
+
+	public static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(go => go.name == name); }
+
+	public static T Script<T>() where T : Component { return Engine.Objects.SelectMany(Engine.ComponentsOf).OfType<T>().FirstOrDefault(); }
+
+	public static FacebookManager FM { get { return FacebookManager.Instance; } }
+}
