@@ -49,3 +49,22 @@ static class Play
 
 	public static FacebookManager FM { get { return FacebookManager.Instance; } }
 }
+
+static class Menu
+{
+	/// <summary>A player past the first run, with these prefs, from the splash to the main menu.</summary>
+	public static void Open(params (string key, int value)[] prefs)
+	{
+		Play.Boot();
+		PlayerPrefs.SetInt("PrimeraVezJuego", 1);
+		foreach (var (key, value) in prefs) PlayerPrefs.SetInt(key, value);
+		Engine.LoadFirstScene(SceneTable.FirstScene);
+		Engine.Run(3f);
+		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
+		Engine.Run(3f);
+	}
+
+	public static void Press(string method) { Assert.StartsWith("pressed", Play.Do("press Main_Menu." + method)); }
+
+	public static string Text(string name) { return Play.Find(name).GetComponent<UnityEngine.UI.Text>().text; }
+}
