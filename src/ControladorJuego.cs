@@ -213,7 +213,7 @@ public partial class ControladorJuego : MonoBehaviour
     private bool StablishBlackFog = false;
     private int AumBlckFog;
     private int SoundIDBlackFog;
-    private int AumDuracionBlackFog;
+    private int AumDuracionBlackFog = 10;
 
     //RAYCAST
 

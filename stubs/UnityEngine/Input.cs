@@ -1,6 +1,7 @@
 // Stand-in for Unity's input and physics queries (not Unity itself). There is no geometry: the start
 // or a test puts a finger on a tag, and a raycast from that finger hits the active object with that
-// tag, else a bare collider carrying the tag, standing for the scene's button.
+// tag, else a bare collider carrying the tag, standing for the scene's button; behind all of them
+// lies the background.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -86,8 +87,10 @@ namespace UnityEngine
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
+			// Behind every object lies the background, tagged "fondo", which a ray hits where the
+			// touched object's collider is off.
 			string tag = Input.TagAt(ray);
-			hitInfo = new RaycastHit { collider = tag == null ? null : ColliderWithTag(tag) };
+			hitInfo = new RaycastHit { collider = tag == null ? null : ColliderWithTag(tag) ?? ColliderWithTag("fondo") };
 			return hitInfo.collider != null;
 		}
 
