@@ -25,7 +25,7 @@ static class Play
 		NotificationManager.Sent.Clear();
 		ShareSheet.Shared.Clear();
 		PlayGamesPlatform.Instance.SignOut();
-		PlayGamesPlatform.StoreFolder = null;
+		PlayGamesPlatform.StoreFolder = Path.Combine(Path.GetTempPath(), "obsano-cloud-" + System.Guid.NewGuid());
 		PlayGamesPlatform.Reported.Clear();
 		Advertisement.Result = ShowResult.Finished;
 		UnityPurchasing.Paying = false;

@@ -1,0 +1,168 @@
+using Facebook.Unity;
+using GooglePlayGames;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+
+public class ShopTests
+{
+	[Fact]
+	public void J09_BuyingSlowsCountsTheCoinsDownAndIsRefusedWithTooFew()
+	{
+		Menu.Open(("Monedas", 1000), ("Slows", 0), ("FirstShopDone", 1));
+		Menu.Press("ShopButtonPressed");
+		Menu.Press("PressSlowx2");
+		Menu.Press("YesPurchase");
+		Assert.Equal(2, PlayerPrefs.GetInt("Slows"));
+		Assert.Equal(1, PlayerPrefs.GetInt("PurchasesDone"));
+		Engine.Run(3f);
+		Assert.Equal(700, PlayerPrefs.GetInt("Monedas"));
+
+		Menu.Open(("Monedas", 100), ("FirstShopDone", 1));
+		Menu.Press("ShopButtonPressed");
+		Menu.Press("PressSlowx2");
+		Assert.True(Play.Find("AvisoNotEnough").activeSelf);
+		Assert.Equal(100, PlayerPrefs.GetInt("Monedas"));
+	}
+
+	[Fact]
+	public void J10_CoinPacksAreCreditedOnlyWhenPaid()
+	{
+		Menu.Open(("Monedas", 500), ("FirstShopDone", 1));
+		Menu.Press("ShopButtonPressed");
+		Menu.Press("PressCoins1");
+		Engine.Run(3f);
+		Assert.Equal(500, PlayerPrefs.GetInt("Monedas"));
+
+		UnityPurchasing.Paying = true;
+		Menu.Press("PressCoins1");
+		Engine.Run(5f);
+		Assert.Equal(3500, PlayerPrefs.GetInt("Monedas"));
+	}
+
+	[Fact]
+	public void J11_J13_SkinBoughtWithGemsIsEquipped()
+	{
+		Menu.Open(("Gemas", 600), ("FirstShopDone", 1));
+		Menu.Press("ShopButtonPressed");
+		Assert.StartsWith("pressed", Play.Do("press TracesManager.DoubleTrace"));
+		Menu.Press("YesPurchase");
+		Assert.Equal(100, PlayerPrefs.GetInt("Gemas"));
+		Assert.Equal(0, PlayerPrefs.GetInt("DoubleTraceLock"));
+		Play.Do("press TracesManager.DoubleTrace");
+		Engine.Run(1f);
+		Assert.True(Play.FM.DoubleTraceBlue);
+		Assert.False(Play.FM.TraceBlue);
+		Assert.Equal(1, PlayerPrefs.GetInt("DoubleTraceBlue"));
+	}
+
+	[Fact]
+	public void J12_SkinChestGivesDoubleTraceFirst()
+	{
+		Menu.Open(("Gemas", 250), ("FirstShopDone", 1));
+		Menu.Press("ShopButtonPressed");
+		Play.Do("press TracesManager.SkinChest");
+		Menu.Press("YesPurchase");
+		Engine.Run(3f);
+		Assert.Equal(50, PlayerPrefs.GetInt("Gemas"));
+		Assert.Equal(0, PlayerPrefs.GetInt("DoubleTraceLock"));
+	}
+
+	[Fact]
+	public void J14_FirstShopTutorialGivesAFreeSkin()
+	{
+		Menu.Open(("Gemas", 50));
+		Menu.Press("ShopButtonPressed");
+		Assert.True(Play.FM.ShowingFirstShopTuto);
+		for (int i = 0; i < 4; i++) Play.Do("press TutorialShop.NextSlide");
+		Assert.Equal(250, PlayerPrefs.GetInt("Gemas"));
+		Menu.Press("PurchaseSkinTuto");
+		Engine.Run(3f);
+		Assert.Equal(0, PlayerPrefs.GetInt("DoubleTraceLock"));
+		Assert.Equal(1, PlayerPrefs.GetInt("FirstShopDone"));
+	}
+}
+
+public class GoogleTests
+{
+	[Fact]
+	public void J18_SignInShowsTheGoogleButtonsAndSignOutForgetsAutoSignIn()
+	{
+		Menu.Open();
+		Menu.Press("GpgInButtonPressed");
+		Engine.Run(1f);
+		Assert.True(Social.localUser.authenticated);
+		Assert.False(Play.FM.ConectandoAGoogle);
+		Menu.Press("GpgOutButtonPressed");
+		Assert.False(Social.localUser.authenticated);
+		Assert.Equal(0, PlayerPrefs.GetInt("LogInGoogleAuto"));
+
+		string player = PlayGamesPlatform.PlayerId;
+		PlayGamesPlatform.PlayerId = null;
+		Menu.Press("GpgInButtonPressed");
+		PlayGamesPlatform.PlayerId = player;
+		Assert.Equal("Unable to connect to Google Play Games.", Menu.Text("AvisosGoogle"));
+		Assert.False(Play.FM.ConectandoAGoogle);
+	}
+
+	[Fact]
+	public void J19_RecordsReachTheLeaderboardOnlyWhenSignedIn()
+	{
+		Menu.Open(("HighScore", 42));
+		Play.FM.HighScoreEnd01();
+		Assert.Empty(PlayGamesPlatform.Reported);
+		Menu.Press("GpgInButtonPressed");
+		Play.FM.HighScoreEnd01();
+		Assert.Equal(42, PlayGamesPlatform.Reported[OBSANOResources.leaderboard_best_score]);
+		Menu.Press("LeaderboradPressed");
+		Assert.Contains("leaderboards screen", Play.Log.ToString());
+	}
+
+	[Fact]
+	public void J20_ASecondDeviceLoadsTheCloudProgress()
+	{
+		Menu.Open(("Keys", 1), ("Monedas", 900));
+		string cloud = PlayGamesPlatform.StoreFolder;
+		Menu.Press("GpgInButtonPressed");
+		Menu.Press("Misiones");
+		Menu.Press("BotonNivel03");
+		Menu.Press("YesUnlockPress");
+		Engine.Run(1f);
+
+		Menu.Open(("Monedas", 10));
+		PlayGamesPlatform.StoreFolder = cloud;
+		Menu.Press("GpgInButtonPressed");
+		Engine.Run(1f);
+		Assert.True(Play.FM.SaveOrLoadSign);
+		Play.Do("tap LoadButton");
+		Engine.Run(2f);
+		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
+		Assert.Equal(900, PlayerPrefs.GetInt("Monedas"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Bloqueo01_04"));
+	}
+}
+
+public class FacebookTests
+{
+	[Fact]
+	public void J21_LoginShowsTheGreetingAndLogoutClearsIt()
+	{
+		Menu.Open();
+		FB.AccountFirstName = "Ana";
+		Play.Do("press FBScript.EnaFBMenu");
+		Menu.Press("FBLogInTo");
+		Engine.Run(0.5f);
+		Assert.Equal("Hello, Ana!", Menu.Text("UserNameText"));
+		Assert.True(Play.Find("Profile_Pic").activeSelf);
+		Menu.Press("FBInviteFace");
+		Assert.Contains("Facebook share", Play.Log.ToString());
+		Menu.Press("FBLogOutOf");
+		Assert.False(Play.FM.IsLoggedIn);
+		Assert.Null(Play.FM.ProfileName);
+
+		FB.LoginError = "network";
+		Menu.Press("FBLogInTo");
+		Assert.Contains("network", Play.Log.ToString());
+		Assert.False(FB.IsLoggedIn);
+	}
+}
