@@ -317,17 +317,7 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 		DontDestroyOnLoad (gameObject);
 		_instance = this;
 
-		// ItemsPrimeraVez seeds these keys in its Start, which can run after this Awake on a fresh
-		// install, so each read has the same default it would seed.
-		Idioma = PlayerPrefs.GetInt("Idioma", 1);
-		Vibrar = PlayerPrefs.GetInt("Vibrar", 1);
-		Energy = PlayerPrefs.GetInt("Energy", 100);
-		GamePlayedTimes = PlayerPrefs.GetInt("GamePlayedTimes");
-		RateAppDone = PlayerPrefs.GetInt("RateAppDone");
-		FirstGameOverDone = PlayerPrefs.GetInt("FirstGameOverDone");
-		FirstRoulleteDone = PlayerPrefs.GetInt("FirstRoulleteDone");
-		FirstShopDone = PlayerPrefs.GetInt("FirstShopDone");
-		CargarRastros();
+		CargarPreferencias();
 
 		// A player who signed in before is signed in again at start; the splash waits for it.
 		LogInGoogleAuto = PlayerPrefs.GetInt("LogInGoogleAuto");
@@ -394,6 +384,21 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 		FileIDVictory = AndroidNativeAudio.load("Victory.wav");
 		FileIDWinPuzzle = AndroidNativeAudio.load("WinPuzzle.wav");
 		FileIDpumCount = AndroidNativeAudio.load("pumCount.wav");
+	}
+
+	// ItemsPrimeraVez seeds these keys in its Start, which can run after this Awake on a fresh
+	// install, so each read has the same default it would seed.
+	void CargarPreferencias ()
+	{
+		Idioma = PlayerPrefs.GetInt("Idioma", 1);
+		Vibrar = PlayerPrefs.GetInt("Vibrar", 1);
+		Energy = PlayerPrefs.GetInt("Energy", 100);
+		GamePlayedTimes = PlayerPrefs.GetInt("GamePlayedTimes");
+		RateAppDone = PlayerPrefs.GetInt("RateAppDone");
+		FirstGameOverDone = PlayerPrefs.GetInt("FirstGameOverDone");
+		FirstRoulleteDone = PlayerPrefs.GetInt("FirstRoulleteDone");
+		FirstShopDone = PlayerPrefs.GetInt("FirstShopDone");
+		CargarRastros();
 	}
 
 	/// <summary>
@@ -768,13 +773,7 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 				string[] par = datos[i].Split('=');
 				PlayerPrefs.SetInt(par[0], int.Parse(par[1]));
 			}
-			Idioma = PlayerPrefs.GetInt("Idioma", 1);
-			Vibrar = PlayerPrefs.GetInt("Vibrar", 1);
-			Energy = PlayerPrefs.GetInt("Energy", 100);
-			FirstGameOverDone = PlayerPrefs.GetInt("FirstGameOverDone");
-			FirstRoulleteDone = PlayerPrefs.GetInt("FirstRoulleteDone");
-			FirstShopDone = PlayerPrefs.GetInt("FirstShopDone");
-			CargarRastros();
+			CargarPreferencias();
 			ConectandoAGoogle = false;
 			DiferentGameLoaded = true;
 		});
