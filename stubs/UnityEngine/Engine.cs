@@ -233,7 +233,7 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly && f.FieldType != typeof(float)) continue;
+					if (f.IsInitOnly) continue;
 					object value = f.GetValue(from);
 					f.SetValue(to, value != null && map.TryGetValue(value, out object mapped) ? mapped : value);
 				}
