@@ -51,6 +51,10 @@ public static class SceneTable
 		GameObject rig = Make("CamaraAMover", "GameOver", typeof(ControladorJuego), typeof(DetectorGiros),
 			typeof(GiroArriba), typeof(GiroAbajo), typeof(GiroIzquierda), typeof(GiroDerecha));
 		Make("Main Camera", "MainCamera").transform.parent = rig.transform;
+		ControladorJuego juego = rig.GetComponent<ControladorJuego>();
+		// The black overlay of the endless results is clear until its fade starts.
+		juego.BlackBack = Make("BlackBack", "Untagged", typeof(SpriteRenderer));
+		juego.BlackBack.GetComponent<SpriteRenderer>().color = new Color(0, 0, 0, 0);
 		Make("ControladorRuleta", "ControladorRuleta", typeof(ControladorBotonGratis));
 		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
 		Make("HUD", "Untagged", typeof(EndlessOLevel), typeof(MultiplierManager), typeof(EnergyBar), typeof(EnergyAnim), typeof(AvisoEnergyInGame));
@@ -67,7 +71,6 @@ public static class SceneTable
 			Make("CameraFollow", "Untagged", typeof(CameraFingerFollow));
 			return;
 		}
-		ControladorJuego juego = rig.GetComponent<ControladorJuego>();
 		juego.Tablero101 = Board("Tablero101", typeof(Nivel01_01));
 		juego.Tablero102 = Board("Tablero102", typeof(Nivel01_02));
 		juego.Tablero103 = Board("Tablero103", typeof(Nivel01_03));
