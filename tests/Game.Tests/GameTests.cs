@@ -15,6 +15,28 @@ static class Run
 		Assert.Equal("Endless_01", Engine.ActiveScene);
 	}
 
+	/// <summary>From the menu's missions into the level of that button, already unlocked.</summary>
+	public static void Level(string button, params (string key, int value)[] prefs)
+	{
+		Menu.Open(prefs);
+		Menu.Press("Misiones");
+		Menu.Press(button);
+		Engine.Run(1f);
+		Assert.Equal("LevelScene", Engine.ActiveScene);
+	}
+
+	/// <summary>Touches a star and a coin on the way, then the finish line, and lets the results count.</summary>
+	public static void Finish()
+	{
+		Go();
+		foreach (string tag in new[] { "Estrella", "Coin", "Meta" }) { Play.Do("move " + tag); Play.Do("move fondo"); }
+		Engine.Run(1f);
+		Play.Do("enter MetaResult");
+		Engine.Run(4f);
+		Play.Do("release");
+		Engine.Run(0.1f);
+	}
+
 	/// <summary>Holds the start pad until Go.</summary>
 	public static void Go()
 	{
@@ -167,5 +189,74 @@ public class GameTests
 		Menu.Press("Jugar");
 		Engine.Run(1f);
 		Assert.Equal("Endless_01", Engine.ActiveScene);
+	}
+
+	[Fact]
+	public void J31_FinishingALevelPaysItsStarsAndCoinsAndRecordsThem()
+	{
+		Run.Level("BotonNivel03", ("Bloqueo01_04", 0), ("Monedas", 0), ("FirstRoulleteDone", 1));
+		Run.Finish();
+		Assert.Equal(20 * 1 + 10 * 1, PlayerPrefs.GetInt("Monedas"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Star01_04"));
+		Assert.Equal(1, PlayerPrefs.GetInt("level0104"));
+	}
+
+	[Fact]
+	public void J35_NextLoadsTheNextBoardOfTheChain()
+	{
+		Run.Level("BotonNivel03", ("Bloqueo01_04", 0), ("Bloqueo01_06", 0), ("FirstRoulleteDone", 1));
+		Run.Finish();
+		Play.Do("hold NextButton");
+		Play.Do("release");
+		Engine.Run(2f);
+		Assert.True(Play.Find("Tablero106").activeSelf);
+		Assert.False(Play.Find("Tablero104").activeSelf);
+	}
+
+	[Fact]
+	public void J35_RestartAsksFirstAndIsRefusedWithTooLittleEnergy()
+	{
+		Run.Endless(null, ("Energy", 10), ("FirstRoulleteDone", 1));
+		Run.Go();
+		Engine.Run(3f);
+		Play.Do("release");
+		Engine.Run(2f);
+		Play.Do("hold ReStart");
+		Play.Do("release");
+		Assert.True(Play.FM.ShowingEnergySign);
+		Assert.Equal("You need at least 10 points of Energy to be able to play.", Play.FM.TextLackEnergy);
+
+		Run.Endless(null, ("FirstRoulleteDone", 1));
+		Run.Go();
+		Play.Do("release");
+		Engine.Run(2f);
+		Play.Do("hold ReStart");
+		Play.Do("release");
+		Assert.Equal("Do you want to restart?", Menu.Text("TextoAviso"));
+		Play.Do("press ControladorJuego.YesButton");
+		Engine.Run(2f);
+		Assert.False(Play.FM.GameOver);
+		Assert.False(Play.FM.Inicio);
+	}
+
+	[Fact]
+	public void J32_ResultsScoreAdventureAndPayModesInCoinsAndSeconds()
+	{
+		RewardTests.AdventureResults(("FirstRoulleteDone", 1));
+		Assert.Equal(2, PlayerPrefs.GetInt("CurrentScore"));
+		Assert.True(Play.FM.DestroyNow);
+
+		Run.Endless("HardButtonPress", ("FirstRoulleteDone", 1), ("Monedas", 0));
+		Run.Go();
+		Play.Do("move Coin");
+		Play.Do("move fondo");
+		Engine.Run(5f);
+		Play.Do("release");
+		Engine.Run(2f);
+		Play.Do("press ControladorJuego.NoReviveButton");
+		Engine.Run(4f);
+		Assert.Equal(5, PlayerPrefs.GetInt("End01hard"));
+		Assert.Equal(1 + 5, PlayerPrefs.GetInt("Monedas"));
+		Assert.True(Play.Find("Awesome").GetComponent<Renderer>().enabled);
 	}
 }

@@ -5,7 +5,7 @@ using Xunit;
 
 public class RewardTests
 {
-	static void AdventureResults(params (string key, int value)[] prefs)
+	public static void AdventureResults(params (string key, int value)[] prefs)
 	{
 		Run.Endless(null, prefs);
 		Run.Go();
