@@ -52,7 +52,10 @@ public static class Program
 			case "enter":
 				GameObject rig = GameObject.FindGameObjectWithTag("GameOver");
 				if (rig == null) return "no rig (tag GameOver) in this scene";
-				Engine.Contact(rig, arg); Engine.Frame(); return "entered " + arg;
+				// Both sides of a trigger hear of it: the rig, and the objects with that tag.
+				Engine.Contact(rig, arg);
+				foreach (GameObject touched in GameObject.FindGameObjectsWithTag(arg)) Engine.Contact(touched, "GameOver");
+				Engine.Frame(); return "entered " + arg;
 			case "back": Input.Back(); Engine.Frame(); return "back";
 			case "wait":
 				Engine.Run(float.Parse(arg ?? "1", CultureInfo.InvariantCulture));

@@ -87,10 +87,22 @@ public static class SceneTable
 		juego.Tablero205 = Board("Tablero205", typeof(Nivel02_05));
 	}
 
-	// Each level's board is inactive until ControladorJuego.Start activates the chosen one.
+	// Each level's board is inactive until ControladorJuego.Start activates the chosen one. Its
+	// tile-puzzle stop holds four pads, each one quarter-turn from solved.
 	static GameObject Board(string name, Type level)
 	{
-		GameObject board = Make(name, "Untagged", level, typeof(StopVel3sec));
+		GameObject board = Make(name, "Untagged", level);
+		GameObject stop = Make("Puzzle", "StopVel3sec", typeof(StopVel3sec), typeof(BoxCollider));
+		stop.transform.parent = board.transform;
+		var pads = new GameObject[4];
+		for (int i = 0; i < 4; i++)
+		{
+			pads[i] = Make("Pad" + (i + 1), "Untagged", typeof(ControlGiroPiecePuzzle), typeof(BoxCollider));
+			pads[i].GetComponent<ControlGiroPiecePuzzle>().grado270 = true;
+			pads[i].transform.parent = stop.transform;
+		}
+		StopVel3sec puzzle = stop.GetComponent<StopVel3sec>();
+		puzzle.Pad1 = pads[0]; puzzle.Pad2 = pads[1]; puzzle.Pad3 = pads[2]; puzzle.Pad4 = pads[3];
 		board.SetActive(false);
 		return board;
 	}

@@ -259,4 +259,46 @@ public class GameTests
 		Assert.Equal(1 + 5, PlayerPrefs.GetInt("Monedas"));
 		Assert.True(Play.Find("Awesome").GetComponent<Renderer>().enabled);
 	}
+
+	[Fact]
+	public void J30_TheAdventureMultiplierClimbsToFiveAndAHitLosesItInsteadOfTheRun()
+	{
+		Run.Endless(null, ("Energy", 100));
+		Run.Go();
+		Engine.Run(12f);
+		Assert.Equal("2", Play.Script<MultiplierManager>().textMultiplier.text);
+		Engine.Run(20f);
+		Assert.Equal("5", Play.Script<MultiplierManager>().textMultiplier.text);
+		Play.Do("move Obstaculo");
+		Play.Do("move fondo");
+		Assert.False(Play.FM.GameOver);
+		Assert.Equal("BONUS LOST", Play.Script<MultiplierManager>().textEffect.text);
+		Assert.Equal(1, ControladorJuego.Instance.Multiplicador);
+	}
+
+	[Fact]
+	public void J28_ThePuzzleStopGivesTheTreasureWhenSolvedInTimeAndTheRunGoesOnEitherWay()
+	{
+		foreach (bool solve in new[] { true, false })
+		{
+			Run.Level("BotonNivel03", ("Bloqueo01_04", 0));
+			Run.Go();
+			Play.Do("move Jump");
+			Play.Do("enter StopVel3sec");
+			Assert.False(Play.FM.Inicio);
+			var stop = Play.Find("Puzzle").GetComponent<StopVel3sec>();
+			if (solve)
+			{
+				Play.Do("move Pad1");
+				Play.Do("release");
+				foreach (string pad in new[] { "Pad2", "Pad3", "Pad4" }) Play.Do("tap " + pad);
+			}
+			Engine.Run(0.1f);
+			Assert.Equal(solve, stop.Star.activeSelf && stop.Treasure.activeSelf);
+			Engine.Run(5.1f);
+			Assert.True(Play.FM.Inicio);
+			Assert.Equal(0, Play.FM.puzzle);
+			Assert.False(Play.FM.GameOver);
+		}
+	}
 }

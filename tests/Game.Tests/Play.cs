@@ -43,7 +43,8 @@ static class Play
 
 	public static string Do(string command) { return Program.Command(command); }
 
-	public static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(go => go.name == name); }
+	/// <summary>The object of that name, an active one first.</summary>
+	public static GameObject Find(string name) { return Engine.Objects.Where(go => go.name == name).OrderByDescending(go => go.activeInHierarchy).FirstOrDefault(); }
 
 	public static T Script<T>() where T : Component { return Engine.Objects.SelectMany(Engine.ComponentsOf).OfType<T>().FirstOrDefault(); }
 
