@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -55,19 +57,27 @@ public static class SceneTable
 		// The black overlay of the endless results is clear until its fade starts.
 		juego.BlackBack = Make("BlackBack", "Untagged", typeof(SpriteRenderer));
 		juego.BlackBack.GetComponent<SpriteRenderer>().color = new Color(0, 0, 0, 0);
+		// Each slide tutorial (Tuto0102EN, Tuto0102ES, ...) is its own set of slides, hidden until
+		// ControladorJuego.SetTuto shows it.
+		foreach (FieldInfo field in typeof(ControladorJuego).GetFields().Where(f => f.Name.StartsWith("Tuto0")))
+		{
+			GameObject slides = Make(field.Name, "Untagged", typeof(TutoCont));
+			slides.SetActive(false);
+			field.SetValue(juego, slides);
+		}
 		Make("ControladorRuleta", "ControladorRuleta", typeof(ControladorBotonGratis));
 		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
 		Make("HUD", "Untagged", typeof(EndlessOLevel), typeof(MultiplierManager), typeof(EnergyBar), typeof(EnergyAnim), typeof(AvisoEnergyInGame));
 		Make("Results", "Untagged", typeof(ChestsManager), typeof(StarsSoundsController));
 		Make("Shop", "Untagged", typeof(TracesManager), typeof(SkinChest));
 		Make("Roulette", "Untagged", typeof(FreeSpinsNumber), typeof(AvisoGiroGratis), typeof(ColoresSelectores), typeof(TutorialRoullette));
-		Make("Tutorials", "Untagged", typeof(TutoCont), typeof(FirstTuto), typeof(TutorialShop));
+		Make("Tutorials", "Untagged", typeof(FirstTuto), typeof(TutorialShop));
 		Make("Player", "Untagged", typeof(PlayerControllerOBSANO), typeof(TraceGenerator), typeof(FollowFinger));
 		Make("Signs", "Untagged", typeof(ControladorIdioma));
 		Make("Loading", "Untagged", typeof(ControladorIdiomaLoading));
 		if (endless)
 		{
-			Make("Endless_01", "Untagged", typeof(Endless_01), typeof(ObsGenerator));
+			Make("Endless_01", "Untagged", typeof(Endless_01), typeof(ObsGenerator)).GetComponent<ObsGenerator>().Tutoriales = new[] { FirstTutorial() };
 			Make("CameraFollow", "Untagged", typeof(CameraFingerFollow));
 			return;
 		}
@@ -85,6 +95,22 @@ public static class SceneTable
 		juego.Tablero203 = Board("Tablero203", typeof(Nivel02_03));
 		juego.Tablero204 = Board("Tablero204", typeof(Nivel02_04));
 		juego.Tablero205 = Board("Tablero205", typeof(Nivel02_05));
+	}
+
+	// The first-run tutorial's track: a marker for each of its steps, touched in this order. The
+	// shield and slow steps stop the run until that power-up is used.
+	static GameObject FirstTutorial()
+	{
+		GameObject track = Make("FirstTutorial", "Untagged");
+		foreach (string step in new[] { "Done2", "Done3", "Done4", "Done5", "Done6", "TerminarTuto" })
+		{
+			GameObject marker = Make(step, "Untagged", typeof(FirstTutoProgress), typeof(BoxCollider));
+			FirstTutoProgress progress = marker.GetComponent<FirstTutoProgress>();
+			typeof(FirstTutoProgress).GetField(step).SetValue(progress, true);
+			progress.StopVel = step == "Done4" || step == "Done5";
+			marker.transform.parent = track.transform;
+		}
+		return Engine.Prefab(track);
 	}
 
 	// Each level's board is inactive until ControladorJuego.Start activates the chosen one. Its

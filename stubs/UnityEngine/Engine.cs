@@ -192,6 +192,14 @@ namespace UnityEngine
 			return go.AddComponent(type);
 		}
 
+		/// <summary>Makes a scene-table object a prefab: inactive itself, its instances active.</summary>
+		public static GameObject Prefab(GameObject go)
+		{
+			go.isPrefab = true;
+			go.SetActive(false);
+			return go;
+		}
+
 		/// <summary>Awake and OnEnable for an object and its children that have just become active.</summary>
 		internal static void Wake(GameObject go)
 		{
@@ -209,7 +217,7 @@ namespace UnityEngine
 
 		internal static GameObject Clone(GameObject source, Transform parent, Dictionary<object, object> map)
 		{
-			var copy = new GameObject(source.name + "(Clone)") { tag = source.tag, fillsComponents = source.fillsComponents };
+			var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name) { tag = source.tag, fillsComponents = source.fillsComponents };
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			copy.transform.parent = parent;
@@ -224,7 +232,7 @@ namespace UnityEngine
 			building = wasBuilding;
 			foreach (Component c in source.components)
 				if (!(c is Transform)) CopyFields(c, (Component)map[c], map);
-			if (!source.activeSelf) copy.SetActive(false);
+			if (!source.activeSelf && !source.isPrefab) copy.SetActive(false);
 			return copy;
 		}
 

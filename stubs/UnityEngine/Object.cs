@@ -52,6 +52,8 @@ namespace UnityEngine
 		internal bool keepOnLoad;
 		/// <summary>Scene and placeholder objects get a blank engine component on GetComponent.</summary>
 		internal bool fillsComponents;
+		/// <summary>A prefab stays out of play; its instances are active.</summary>
+		internal bool isPrefab;
 		bool active = true;
 
 		public string tag = "Untagged";

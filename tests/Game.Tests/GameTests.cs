@@ -301,4 +301,86 @@ public class GameTests
 			Assert.False(Play.FM.GameOver);
 		}
 	}
+
+	/// <summary>Taps Next through the shown slide set, ticks "don't show again" if asked, and taps Ok.</summary>
+	static void CloseSlides(string tutorial, bool dontShowAgain)
+	{
+		var slides = Play.Find(tutorial).GetComponent<TutoCont>();
+		while (!slides.OkButton.activeSelf) Play.Do("tap NextButtonTuto");
+		if (dontShowAgain) Play.Do("tap CheckTuto");
+		Play.Do("tap OkButtonTuto");
+		Assert.False(Play.FM.Tutorial);
+		Assert.False(Play.Find(tutorial).activeSelf);
+	}
+
+	[Fact]
+	public void J39_SlideTutorialsBlockTheStartAndAreSavedOnlyWhenTicked()
+	{
+		Run.Level("BotonNivel02", ("Bloqueo01_12", 0));
+		Assert.True(Play.Find("Tuto0102EN").activeSelf);
+		Play.Do("hold Inicio");
+		Engine.Run(1.5f);
+		Assert.False(Play.FM.Inicio);
+		Play.Do("release");
+		CloseSlides("Tuto0102EN", true);
+		Assert.Equal(1, PlayerPrefs.GetInt("Tutorial0102"));
+		Run.Go();
+
+		Run.Endless(null, ("Tutorial0102", 0), ("Energy", 100));
+		Run.Go();
+		Engine.Run(17f);
+		Engine.Contact(Play.Find("Endless_01"), "GenerarUp");
+		Engine.Frame();
+		Play.Do("move Jump");
+		Play.Do("enter StopVel");
+		Assert.True(Play.Find("Tuto0102EN").activeSelf);
+		Assert.False(Play.FM.Inicio);
+		CloseSlides("Tuto0102EN", false);
+		Assert.True(Play.FM.Inicio);
+		Assert.Equal(0, PlayerPrefs.GetInt("Tutorial0102"));
+	}
+
+	static void Use(string powerUp)
+	{
+		Input.Press(powerUp, 1);
+		Engine.Frame();
+		Input.Release(1);
+		Engine.Frame();
+	}
+
+	[Fact]
+	public void J38_TheFirstRunTutorialWalksItsStepsAndRestartsOnAMistake()
+	{
+		Menu.Open(("Shields", 1), ("Slows", 1));
+		Menu.Press("Jugar");
+		Engine.Run(2f);
+		var tuto = Play.Script<FirstTuto>();
+		Assert.True(Play.FM.StopTimerEndeless);
+		Play.Do("hold Inicio");
+		Assert.True(Play.FM.Inicio);
+		Play.Do("move fondo");
+		foreach (string step in new[] { "Done2", "Done3", "Done4" }) Play.Do("hold " + step);
+		Assert.True(tuto.Signs[4].activeSelf);
+		Use("Escudo");
+		Assert.False(tuto.Signs[4].activeSelf);
+		Play.Do("hold Done5");
+		Use("Ralentizar");
+		Play.Do("hold Done6");
+		Play.Do("hold TerminarTuto");
+		Assert.Equal(1, PlayerPrefs.GetInt("Tutorial0101"));
+		Assert.False(Play.FM.StopTimerEndeless);
+
+		Menu.Open();
+		Menu.Press("Jugar");
+		Engine.Run(2f);
+		tuto = Play.Script<FirstTuto>();
+		Play.Do("hold Inicio");
+		Play.Do("release");
+		Engine.Run(1f);
+		Assert.True(Play.FM.GameOver);
+		Assert.True(tuto.FirstBlackScreen.activeSelf);
+		Engine.Run(1.5f);
+		Assert.False(Play.FM.GameOver);
+		Assert.True(Play.FM.Tutorial0101);
+	}
 }
