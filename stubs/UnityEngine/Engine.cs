@@ -186,7 +186,7 @@ namespace UnityEngine
 		{
 			if (!typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))
 				return (Object)Activator.CreateInstance(type, true);
-			var go = new GameObject(name) { fillsComponents = true };
+			var go = new GameObject(name) { fillsComponents = true, placeholder = true };
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
 			return go.AddComponent(type);

@@ -1,6 +1,6 @@
 // Stand-in for Unity's input and physics queries (not Unity itself). There is no geometry: the start
 // or a test puts a finger on a tag, and a raycast from that finger hits the active object with that
-// tag, else an untagged object of that name with its own collider, else a bare collider carrying
+// tag, else an untagged scene object of that name with its own collider, else a bare collider carrying
 // the tag, standing for the scene's button; behind all of them lies the background.
 using System.Collections.Generic;
 using System.Linq;
@@ -105,7 +105,7 @@ namespace UnityEngine
 				if (c.enabled) return c;
 			}
 			if (tagged.Length > 0) return null;
-			GameObject named = Engine.Objects.FirstOrDefault(go => go.name == tag && go.tag == "Untagged" && go.activeInHierarchy);
+			GameObject named = Engine.Objects.FirstOrDefault(go => go.name == tag && go.tag == "Untagged" && !go.placeholder && go.activeInHierarchy);
 			Collider own = named == null ? null : Engine.ComponentsOf(named).OfType<Collider>().FirstOrDefault();
 			if (own != null) return own.enabled ? own : null;
 			if (!bare.TryGetValue(tag, out Collider found) || found == null)

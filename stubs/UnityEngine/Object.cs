@@ -54,6 +54,8 @@ namespace UnityEngine
 		internal bool fillsComponents;
 		/// <summary>A prefab stays out of play; its instances are active.</summary>
 		internal bool isPrefab;
+		/// <summary>A blank stand-in for a scene reference, not an object of the scene table.</summary>
+		internal bool placeholder;
 		bool active = true;
 
 		public string tag = "Untagged";

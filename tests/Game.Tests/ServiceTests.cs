@@ -41,6 +41,37 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void J09_J10_TheInGameShopOpensFromTheReviveSignAndSellsItemsAndCoins()
+	{
+		Run.Endless(null, ("FirstGameOverDone", 1), ("Revives", 0), ("Monedas", 1000), ("FirstShopDone", 1), ("FirstRoulleteDone", 1));
+		Run.Go();
+		Play.Do("release");
+		Engine.Run(2f);
+		Play.Do("tap Revive");
+		Play.Do("tap GetReviveButton");
+		Assert.True(ControladorJuego.Instance.ShopMenu);
+		Play.Do("press ControladorJuego.PressRevivex1");
+		Assert.Equal("Do you want to buy 1 Revive?", Menu.Text("TextoCompra"));
+		Play.Do("press ControladorJuego.YesPurchase");
+		Assert.Equal(1, PlayerPrefs.GetInt("Revives"));
+		Engine.Run(3f);
+		Assert.Equal(800, PlayerPrefs.GetInt("Monedas"));
+		Play.Do("press ControladorJuego.PressKeyx1");
+		Assert.True(ControladorJuego.Instance.AvisoNotEnough.activeSelf);
+		Play.Do("press ControladorJuego.OkEnough_Purchase");
+
+		Play.Do("press ControladorJuego.PressCoins1");
+		Engine.Run(3f);
+		Assert.Equal(800, PlayerPrefs.GetInt("Monedas"));
+		UnityPurchasing.Paying = true;
+		Play.Do("press ControladorJuego.PressCoins1");
+		Engine.Run(21f);
+		Assert.Equal(3800, PlayerPrefs.GetInt("Monedas"));
+		Play.Do("tap BackButton_Pack");
+		Assert.False(ControladorJuego.Instance.ShopMenu);
+	}
+
+	[Fact]
 	public void J11_J13_SkinBoughtWithGemsIsEquipped()
 	{
 		Menu.Open(("Gemas", 600), ("FirstShopDone", 1));
