@@ -1,3 +1,4 @@
+using System.IO;
 using Facebook.Unity;
 using GooglePlayGames;
 using UnityEngine;
@@ -170,6 +171,26 @@ public class GoogleTests
 		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
 		Assert.Equal(900, PlayerPrefs.GetInt("Monedas"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Bloqueo01_04"));
+	}
+
+	[Fact]
+	public void J20_AnotherPlayersSaveAsksToChangeUser()
+	{
+		foreach (bool change in new[] { true, false })
+		{
+			Menu.Open(("Monedas", 10));
+			Directory.CreateDirectory(PlayGamesPlatform.StoreFolder);
+			File.WriteAllText(Path.Combine(PlayGamesPlatform.StoreFolder, PlayGamesPlatform.PlayerId + "_OBSANOProgress.sav"), "another-player\nMonedas=900");
+			Menu.Press("GpgInButtonPressed");
+			Engine.Run(1f);
+			Assert.True(Play.FM.ChangeUserSign);
+			Play.Do(change ? "tap YesButton" : "tap No");
+			Engine.Run(2f);
+			Assert.False(Play.FM.ChangeUserSign);
+			Assert.Equal(change ? 900 : 10, PlayerPrefs.GetInt("Monedas"));
+			Assert.Equal(change ? 1 : 0, PlayerPrefs.GetInt("LogInGoogleAuto"));
+			Assert.Equal(change, Social.localUser.authenticated);
+		}
 	}
 }
 
