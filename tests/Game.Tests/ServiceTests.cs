@@ -89,6 +89,16 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void J13_TheRunDrawsOnlyTheChosenTrail()
+	{
+		Run.Endless(null, ("DogStepRed", 1));
+		Run.Go();
+		for (int i = 0; i < 10; i++) Play.Do("move fondo");
+		Assert.NotNull(Play.Find("DogStepRed(Clone)"));
+		Assert.Null(Play.Find("DogStepBlue(Clone)"));
+	}
+
+	[Fact]
 	public void J12_SkinChestGivesDoubleTraceFirst()
 	{
 		Menu.Open(("Gemas", 250), ("FirstShopDone", 1));
