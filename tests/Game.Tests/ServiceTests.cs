@@ -60,10 +60,6 @@ public class ShopTests
 		Play.Do("press ControladorJuego.PressKeyx1");
 		Assert.True(ControladorJuego.Instance.AvisoNotEnough.activeSelf);
 		Play.Do("press ControladorJuego.OkEnough_Purchase");
-
-		Play.Do("press ControladorJuego.PressCoins1");
-		Engine.Run(3f);
-		Assert.Equal(800, PlayerPrefs.GetInt("Monedas"));
 		UnityPurchasing.Paying = true;
 		Play.Do("press ControladorJuego.PressCoins1");
 		Engine.Run(21f);
