@@ -37,6 +37,18 @@ static class Run
 		Engine.Run(0.1f);
 	}
 
+	/// <summary>An Adventure run lost and declined, to its result screen.</summary>
+	public static void AdventureResults(params (string key, int value)[] prefs)
+	{
+		Run.Endless(null, prefs);
+		Run.Go();
+		Engine.Run(2f);
+		Play.Do("release");
+		Engine.Run(2f);
+		Assert.StartsWith("pressed", Play.Do("press ControladorJuego.NoReviveButton"));
+		Engine.Run(4f);
+	}
+
 	/// <summary>Holds the start pad until Go.</summary>
 	public static void Go()
 	{
@@ -242,7 +254,7 @@ public class GameTests
 	[Fact]
 	public void J32_ResultsScoreAdventureAndPayModesInCoinsAndSeconds()
 	{
-		RewardTests.AdventureResults(("FirstRoulleteDone", 1));
+		Run.AdventureResults(("FirstRoulleteDone", 1));
 		Assert.Equal(2, PlayerPrefs.GetInt("CurrentScore"));
 		Assert.True(Play.FM.DestroyNow);
 

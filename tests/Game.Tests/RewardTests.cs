@@ -5,17 +5,6 @@ using Xunit;
 
 public class RewardTests
 {
-	public static void AdventureResults(params (string key, int value)[] prefs)
-	{
-		Run.Endless(null, prefs);
-		Run.Go();
-		Engine.Run(2f);
-		Play.Do("release");
-		Engine.Run(2f);
-		Assert.StartsWith("pressed", Play.Do("press ControladorJuego.NoReviveButton"));
-		Engine.Run(4f);
-	}
-
 	static int Items() { return new[] { "Revives", "Shields", "Slows", "Gemas", "Keys" }.Sum(PlayerPrefs.GetInt); }
 
 	[Fact]
@@ -33,7 +22,7 @@ public class RewardTests
 	[Fact]
 	public void ShareFromTheResultScreenSendsTheMessageAndBringsTheButtonsBack()
 	{
-		AdventureResults(("FirstRoulleteDone", 1));
+		Run.AdventureResults(("FirstRoulleteDone", 1));
 		Play.Do("tap ShareAndroid");
 		Engine.Run(1f);
 		Assert.Contains("Check out my new Score!!", ShareSheet.Shared);
@@ -43,7 +32,7 @@ public class RewardTests
 	[Fact]
 	public void J36_TheScoreChestPaysOnceAndIsThenEmpty()
 	{
-		AdventureResults(("FirstRoulleteDone", 1), ("Monedas", 0));
+		Run.AdventureResults(("FirstRoulleteDone", 1), ("Monedas", 0));
 		var chests = Play.Script<ChestsManager>();
 		bool gold = chests.GoldChest.activeSelf;
 		Assert.True(gold || chests.BigChest.activeSelf);
@@ -64,7 +53,7 @@ public class RewardTests
 	{
 		foreach (ShowResult result in new[] { ShowResult.Skipped, ShowResult.Finished })
 		{
-			AdventureResults(("FirstRoulleteDone", 1), ("Gemas", 0));
+			Run.AdventureResults(("FirstRoulleteDone", 1), ("Gemas", 0));
 			var chests = Play.Script<ChestsManager>();
 			Assert.True(chests.GemChest.activeSelf);
 			Advertisement.Result = result;
@@ -85,7 +74,7 @@ public class RewardTests
 	[Fact]
 	public void J37_OneFreeSpinAnHourThenPaidSpinsForTwentyGems()
 	{
-		AdventureResults(("FirstRoulleteDone", 1), ("Monedas", 0), ("Gemas", 25));
+		Run.AdventureResults(("FirstRoulleteDone", 1), ("Monedas", 0), ("Gemas", 25));
 		var juego = ControladorJuego.Instance;
 		Play.Do("tap RouletteButton");
 		Engine.Run(0.2f);
@@ -113,7 +102,7 @@ public class RewardTests
 	[Fact]
 	public void J40_TheRouletteTutorialBlocksTheChestsAndEndsOnTheFirstSpin()
 	{
-		AdventureResults(("Monedas", 0));
+		Run.AdventureResults(("Monedas", 0));
 		var tutorial = Play.Script<TutorialRoullette>();
 		Assert.True(tutorial.Slide1End.activeSelf);
 		Play.Do("press ChestsManager.BigChestPressed");

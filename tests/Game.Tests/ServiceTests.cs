@@ -89,7 +89,8 @@ public class ShopTests
 	{
 		Run.Endless(null, ("DogStepRed", 1));
 		Run.Go();
-		for (int i = 0; i < 10; i++) Play.Do("move fondo");
+		// Each check, about 14 a second while the finger moves, draws dog steps 30% of the time.
+		for (int i = 0; i < 100; i++) Play.Do("move fondo");
 		Assert.NotNull(Play.Find("DogStepRed(Clone)"));
 		Assert.Null(Play.Find("DogStepBlue(Clone)"));
 	}
