@@ -87,6 +87,7 @@ public class RewardTests
 		Assert.InRange(Prizes(), prizes + 1, prizes + 2);
 		Assert.Equal(1, PlayerPrefs.GetInt("SpinsDone"));
 		Assert.False(juego.GoFree.activeSelf);
+		Assert.Equal("59", Play.Script<ControladorBotonGratis>().AvisoTiempoMin.text);
 
 		Play.Do("tap GoPaid");
 		Assert.True(juego.Aviso20GemasRuleta.activeSelf);
