@@ -137,16 +137,12 @@ public class GameTests
 	{
 		Run.Endless(null, ("Slows", 1));
 		Run.Go();
-		Input.Press("Ralentizar", 1);
-		Engine.Frame();
-		Input.Release(1);
-		Engine.Frame();
+		Use("Ralentizar");
 		Assert.Equal(0, PlayerPrefs.GetInt("Slows"));
 		Assert.Equal(1, PlayerPrefs.GetInt("SlowsUsed"));
 		Assert.True(Time.timeScale < 1f);
 		Engine.Run(3f);
-		Input.Press("Ralentizar", 1);
-		Engine.Frame();
+		Use("Ralentizar");
 		Assert.Equal(0, PlayerPrefs.GetInt("Slows"));
 		Assert.Equal(1, PlayerPrefs.GetInt("SlowsUsed"));
 	}
