@@ -548,13 +548,15 @@ public partial class ControladorJuego : MonoBehaviour
             MonedaPoint.transform.gameObject.GetComponent<Renderer>().enabled = true;
         }
 
-        // Revive options appear only when FirstGameOverDone is 1.
-        if (FacebookManager.Instance.FirstGameOverDone == 1)
+        // The revive options appear on every game over; the first one starts its tutorial, which
+        // the revive's Yes ends.
+        if (FacebookManager.Instance.FirstGameOverDone == 0)
         {
-            ReviveTitle.SetActive(true);
-            Revive.SetActive(true);
-            NoRevive.SetActive(true);
+            FacebookManager.Instance.ShowingFirstGameOverTuto = true;
         }
+        ReviveTitle.SetActive(true);
+        Revive.SetActive(true);
+        NoRevive.SetActive(true);
         ShowPorc = true;
     }
 
@@ -655,12 +657,15 @@ public partial class ControladorJuego : MonoBehaviour
         // Endless mode always shows MonedaPoint, whatever MonedaIcon holds.
         MonedaPoint.transform.gameObject.GetComponent<Renderer>().enabled = true;
 
-        if (FacebookManager.Instance.FirstGameOverDone == 1)
+        // The revive options appear on every game over; the first one starts its tutorial, which
+        // the revive's Yes ends.
+        if (FacebookManager.Instance.FirstGameOverDone == 0)
         {
-            ReviveTitle.SetActive(true);
-            Revive.SetActive(true);
-            NoRevive.SetActive(true);
+            FacebookManager.Instance.ShowingFirstGameOverTuto = true;
         }
+        ReviveTitle.SetActive(true);
+        Revive.SetActive(true);
+        NoRevive.SetActive(true);
         ShowPorc = true;
     }
 }

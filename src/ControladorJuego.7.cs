@@ -1033,6 +1033,7 @@ public partial class ControladorJuego : MonoBehaviour
 												GameLoadingExit = true;
 											} else {
 												SonarNo_no = true;
+												NextButtonSelect = false;
 											}
 											
 											// TUTO 0101 ///////////////////////////////////////////////////////////////////////////////////

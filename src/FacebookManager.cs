@@ -469,6 +469,7 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	{
 		MainMenuEnabled = true;
 		JuegoEnabled = false;
+		JuegoIniciadoEn = false;
 	}
 
 	public void JuegoActivo ()

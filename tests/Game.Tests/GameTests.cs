@@ -6,7 +6,7 @@ static class Run
 	/// <summary>From the menu into Adventure (or a mode), tutorials already seen.</summary>
 	public static void Endless(string difficulty = null, params (string key, int value)[] prefs)
 	{
-		var all = new System.Collections.Generic.List<(string, int)> { ("Tutorial0101", 1), ("Tutorial0102", 1), ("Tutorial0103", 1), ("End01", 100) };
+		var all = new System.Collections.Generic.List<(string, int)> { ("Tutorial0101", 1), ("Tutorial0102", 1), ("Tutorial0103", 1), ("FirstGameOverDone", 1), ("End01", 100) };
 		all.AddRange(prefs);
 		Menu.Open(all.ToArray());
 		if (difficulty == null) Menu.Press("Jugar");
@@ -163,21 +163,33 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J34_ReviveSpendsOneAndTheRunGoesOn()
+	public void J34_TheFirstGameOverTeachesTheReviveThenReviveSpendsOneAndTheRunGoesOn()
 	{
-		Run.Endless(null, ("FirstGameOverDone", 1), ("Revives", 1));
+		Run.Endless(null, ("FirstGameOverDone", 0), ("Revives", 3));
 		Run.Go();
 		Play.Do("release");
 		Engine.Run(2f);
 		Assert.True(Play.FM.GameOver);
+		Assert.True(Play.FM.ShowingFirstGameOverTuto);
+		Play.Do("press ControladorJuego.NoReviveButton");
+		Play.Do("back");
+		Assert.True(Play.Find("NoRevive").activeSelf);
 		Play.Do("tap Revive");
 		Assert.Equal("Use 1 Revive?", Menu.Text("TextoAviso"));
 		Assert.StartsWith("pressed", Play.Do("press ControladorJuego.YesButton"));
-		Assert.Equal(0, PlayerPrefs.GetInt("Revives"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Revives"));
+		Assert.Equal(1, PlayerPrefs.GetInt("FirstGameOverDone"));
 		Play.Do("hold fondo");
 		Engine.Run(4f);
 		Assert.False(Play.FM.GameOver);
 		Assert.Equal(1, PlayerPrefs.GetInt("RevivesUsed"));
+
+		Play.Do("release");
+		Engine.Run(2f);
+		Assert.False(Play.FM.ShowingFirstGameOverTuto);
+		Assert.True(Play.Find("NoRevive").activeSelf);
+		Play.Do("press ControladorJuego.NoReviveButton");
+		Assert.False(Play.Find("NoRevive").activeSelf);
 	}
 
 	[Fact]
@@ -210,7 +222,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J35_NextLoadsTheNextBoardOfTheChain()
+	public void J35_NextLoadsTheNextUnlockedBoardAndExitAfterARefusedNextGoesToTheMenu()
 	{
 		Run.Level("BotonNivel03", ("Bloqueo01_04", 0), ("Bloqueo01_06", 0), ("FirstRoulleteDone", 1));
 		Run.Finish();
@@ -219,6 +231,19 @@ public class GameTests
 		Engine.Run(2f);
 		Assert.True(Play.Find("Tablero106").activeSelf);
 		Assert.False(Play.Find("Tablero104").activeSelf);
+
+		// Next to a locked level only says no, and Exit still goes to the menu.
+		Run.Level("BotonNivel01", ("Bloqueo01_11", 0), ("FirstRoulleteDone", 1));
+		Run.Finish();
+		Play.Do("hold NextButton");
+		Play.Do("release");
+		Engine.Run(2f);
+		Assert.True(Play.Find("Tablero101").activeSelf);
+		Play.Do("hold Salir");
+		Play.Do("release");
+		Play.Do("press ControladorJuego.YesButton");
+		Engine.Run(3f);
+		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
 	}
 
 	[Fact]

@@ -163,12 +163,24 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J24_EnergyRefillsOnePointAMinuteWithCatchUp()
+	public void J24_EnergyRefillsInTheMenuAfterARunOnePointAMinuteWithCatchUp()
 	{
-		Menu.Open(("Energy", 50));
+		Run.Endless(null, ("Energy", 50));
+		Run.Go();
+		Play.Do("release");
+		Engine.Run(2f);
+		Play.Do("hold Salir");
+		Play.Do("release");
+		Play.Do("press ControladorJuego.YesButton");
+		Engine.Run(3f);
+		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
+		int energy = Play.FM.Energy;
+		Engine.Run(16f);
+		Assert.True(PlayerPrefs.HasKey("HoraASeguirEnergy"));
+		// Ten minutes go by on the clock.
 		PlayerPrefs.SetString("HoraASeguirEnergy", System.DateTime.Now.AddMinutes(-10).ToBinary().ToString());
 		Engine.Run(16f);
-		Assert.Equal(61, Play.FM.Energy);
-		Assert.Equal(61, PlayerPrefs.GetInt("Energy"));
+		Assert.Equal(energy + 11, Play.FM.Energy);
+		Assert.Equal(energy + 11, PlayerPrefs.GetInt("Energy"));
 	}
 }
