@@ -90,13 +90,15 @@ public static class Program
 		return "pressed " + target;
 	}
 
-	/// <summary>The active objects, with their texts.</summary>
+	/// <summary>The active objects, with their texts; a hidden renderer is marked.</summary>
 	public static string Show()
 	{
 		var lines = Engine.Objects.Where(go => go.activeInHierarchy).Select(go =>
 		{
 			Text text = Engine.ComponentsOf(go).OfType<Text>().FirstOrDefault();
-			return go.name + (go.tag != "Untagged" ? " [" + go.tag + "]" : "") + (text != null && text.text != "" ? ": \"" + text.text + "\"" : "");
+			Renderer renderer = Engine.ComponentsOf(go).OfType<Renderer>().FirstOrDefault();
+			return go.name + (go.tag != "Untagged" ? " [" + go.tag + "]" : "") + (text != null && text.text != "" ? ": \"" + text.text + "\"" : "")
+				+ (renderer != null && !renderer.enabled ? " (hidden)" : "");
 		});
 		return string.Join(Environment.NewLine, lines);
 	}

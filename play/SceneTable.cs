@@ -36,15 +36,17 @@ public static class SceneTable
 
 	static void MainMenu()
 	{
-		Make("Main Camera", "MainCamera", typeof(Main_Menu), typeof(LocksNiveles));
+		Main_Menu menu = Make("Main Camera", "MainCamera", typeof(Main_Menu), typeof(LocksNiveles)).GetComponent<Main_Menu>();
 		Make("Stars01", "Stars01", typeof(ConteoEstrellasPack01));
 		Make("FBController", "FBController", typeof(FBScript));
 		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
 		Make("LoadingGoogle", "Untagged", typeof(LoadingGoogle));
 		Make("EnergyBar", "Untagged", typeof(EnergyBar));
-		Make("Shop", "Untagged", typeof(TracesManager), typeof(SkinChest));
-		Make("TutorialShop", "Untagged", typeof(TutorialShop));
-		Make("Settings", "Untagged", typeof(EnglishItem), typeof(Vibrate_On_Off), typeof(LittleTranslator));
+		Shop();
+		ShopTutorial();
+		// The settings lines: shown while Settings is open, each redrawn by its OnEnable.
+		menu.SettingsLines = new[] { Make("LanguageLine", "Untagged", typeof(EnglishItem)), Make("VibrateLine", "Untagged", typeof(Vibrate_On_Off)) };
+		Make("Settings", "Untagged", typeof(LittleTranslator));
 		Make("Loading", "Untagged", typeof(ControladorIdiomaLoading));
 	}
 
@@ -69,15 +71,21 @@ public static class SceneTable
 		Make("GPlayServController", "GPlayServ", typeof(GPlayServController));
 		Make("HUD", "Untagged", typeof(EndlessOLevel), typeof(MultiplierManager), typeof(EnergyBar), typeof(EnergyAnim), typeof(AvisoEnergyInGame));
 		Make("Results", "Untagged", typeof(ChestsManager), typeof(StarsSoundsController));
-		Make("Shop", "Untagged", typeof(TracesManager), typeof(SkinChest));
-		Make("Roulette", "Untagged", typeof(FreeSpinsNumber), typeof(AvisoGiroGratis), typeof(ColoresSelectores), typeof(TutorialRoullette));
-		Make("Tutorials", "Untagged", typeof(FirstTuto), typeof(TutorialShop));
+		Shop();
+		Make("Roulette", "Untagged", typeof(FreeSpinsNumber), typeof(AvisoGiroGratis), typeof(ColoresSelectores));
+		Make("TutorialRoullette", "Untagged", typeof(TutorialRoullette));
+		juego.GoPaid = Make("GoPaid", "GoPaid", typeof(BoxCollider));
+		Make("Tutorials", "Untagged", typeof(FirstTuto));
+		ShopTutorial();
 		Make("Player", "Untagged", typeof(PlayerControllerOBSANO), typeof(TraceGenerator), typeof(FollowFinger));
 		Make("Signs", "Untagged", typeof(ControladorIdioma));
 		Make("Loading", "Untagged", typeof(ControladorIdiomaLoading));
 		if (endless)
 		{
-			Make("Endless_01", "Untagged", typeof(Endless_01), typeof(ObsGenerator)).GetComponent<ObsGenerator>().Tutoriales = new[] { FirstTutorial() };
+			// The generator hears the track's triggers, so it rides with the rig.
+			GameObject generator = Make("Endless_01", "Untagged", typeof(Endless_01), typeof(ObsGenerator));
+			generator.transform.parent = rig.transform;
+			generator.GetComponent<ObsGenerator>().Tutoriales = new[] { FirstTutorial() };
 			Make("CameraFollow", "Untagged", typeof(CameraFingerFollow));
 			return;
 		}
@@ -95,6 +103,34 @@ public static class SceneTable
 		juego.Tablero203 = Board("Tablero203", typeof(Nivel02_03));
 		juego.Tablero204 = Board("Tablero204", typeof(Nivel02_04));
 		juego.Tablero205 = Board("Tablero205", typeof(Nivel02_05));
+	}
+
+	// The shop and its trail styles: each style's five colour swatches and previews, blue shown.
+	static void Shop()
+	{
+		TracesManager traces = Make("Shop", "Untagged", typeof(TracesManager), typeof(SkinChest)).GetComponent<TracesManager>();
+		foreach (FieldInfo field in typeof(TracesManager).GetFields().Where(f => f.FieldType.IsArray && (f.Name.EndsWith("Colors") || f.Name.EndsWith("Show"))))
+		{
+			var swatches = new GameObject[5];
+			for (int i = 0; i < swatches.Length; i++)
+			{
+				swatches[i] = Make(field.Name + "[" + i + "]", "Untagged");
+				swatches[i].SetActive(i == 0);
+			}
+			field.SetValue(traces, swatches);
+		}
+	}
+
+	// The shop tutorial is its own object, its slides its children: when it ends, they go with it.
+	static void ShopTutorial()
+	{
+		GameObject tutorial = Make("TutorialShop", "Untagged", typeof(TutorialShop));
+		for (int i = 1; i <= 5; i++)
+		{
+			GameObject slide = Make("Slide" + i, "Untagged");
+			slide.transform.parent = tutorial.transform;
+			typeof(TutorialShop).GetField(slide.name).SetValue(tutorial.GetComponent<TutorialShop>(), slide);
+		}
 	}
 
 	// The first-run tutorial's track: a marker for each of its steps, touched in this order. The
@@ -123,13 +159,25 @@ public static class SceneTable
 		var pads = new GameObject[4];
 		for (int i = 0; i < 4; i++)
 		{
-			pads[i] = Make("Pad" + (i + 1), "Untagged", typeof(ControlGiroPiecePuzzle), typeof(BoxCollider));
-			pads[i].GetComponent<ControlGiroPiecePuzzle>().grado270 = true;
+			pads[i] = Make("Pad" + (i + 1), "Untagged", typeof(ControlGiroPiecePuzzle), typeof(BoxCollider), typeof(Animation));
+			Turns(pads[i].GetComponent<ControlGiroPiecePuzzle>());
 			pads[i].transform.parent = stop.transform;
 		}
 		StopVel3sec puzzle = stop.GetComponent<StopVel3sec>();
 		puzzle.Pad1 = pads[0]; puzzle.Pad2 = pads[1]; puzzle.Pad3 = pads[2]; puzzle.Pad4 = pads[3];
 		board.SetActive(false);
 		return board;
+	}
+
+	// A pad starts a quarter-turn from solved; each quarter-turn clip keys its angle flags on to the
+	// next quarter.
+	static void Turns(ControlGiroPiecePuzzle pad)
+	{
+		pad.grado270 = true;
+		Animation turn = pad.GetComponent<Animation>();
+		turn.Effects["0a90"] = () => { pad.grado0 = false; pad.grado90 = true; };
+		turn.Effects["90a180"] = () => { pad.grado90 = false; pad.grado180 = true; };
+		turn.Effects["180a270"] = () => { pad.grado180 = false; pad.grado270 = true; };
+		turn.Effects["270a360"] = () => { pad.grado270 = false; pad.grado0 = true; };
 	}
 }

@@ -67,6 +67,8 @@ namespace UnityEngine
 		readonly Dictionary<string, float> endsAt = new Dictionary<string, float>();
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public AnimationClip clip = new AnimationClip { name = "Default" };
+		/// <summary>What a clip's keys set when it plays: the scene table gives them, as the clip data would.</summary>
+		public readonly Dictionary<string, System.Action> Effects = new Dictionary<string, System.Action>();
 
 		public AnimationState this[string name]
 		{
@@ -83,6 +85,7 @@ namespace UnityEngine
 		{
 			endsAt.Clear();
 			endsAt[name] = Engine.gameTime + ClipLength;
+			if (Effects.TryGetValue(name, out System.Action effect)) effect();
 			return true;
 		}
 

@@ -320,12 +320,10 @@ public class GameTests
 			Play.Do("enter StopVel3sec");
 			Assert.False(Play.FM.Inicio);
 			var stop = Play.Find("Puzzle").GetComponent<StopVel3sec>();
-			if (solve)
-			{
-				Play.Do("move Pad1");
-				Play.Do("release");
-				foreach (string pad in new[] { "Pad2", "Pad3", "Pad4" }) Play.Do("tap " + pad);
-			}
+			// Each pad is a quarter-turn from solved: one pad turned four times solves nothing.
+			Play.Do("move Pad1");
+			Play.Do("release");
+			foreach (string pad in solve ? new[] { "Pad2", "Pad3", "Pad4" } : new[] { "Pad1", "Pad1", "Pad1" }) Play.Do("tap " + pad);
 			Engine.Run(0.1f);
 			Assert.Equal(solve, stop.Star.activeSelf && stop.Treasure.activeSelf);
 			Engine.Run(5.1f);
@@ -362,8 +360,7 @@ public class GameTests
 		Run.Endless(null, ("Tutorial0102", 0), ("Energy", 100));
 		Run.Go();
 		Engine.Run(17f);
-		Engine.Contact(Play.Find("Endless_01"), "GenerarUp");
-		Engine.Frame();
+		Play.Do("enter GenerarUp");
 		Play.Do("move Jump");
 		Play.Do("enter StopVel");
 		Assert.True(Play.Find("Tuto0102EN").activeSelf);
@@ -403,7 +400,7 @@ public class GameTests
 		Assert.Equal(1, PlayerPrefs.GetInt("Tutorial0101"));
 		Assert.False(Play.FM.StopTimerEndeless);
 
-		Menu.Open();
+		Menu.Open(("FirstShopDone", 1));
 		Menu.Press("Jugar");
 		Engine.Run(2f);
 		tuto = Play.Script<FirstTuto>();

@@ -105,6 +105,7 @@ public class MenuTests
 		Menu.Press("VibrateButtonPressed");
 		Assert.Equal(0, PlayerPrefs.GetInt("Vibrar"));
 		Assert.Equal(0, Play.FM.Vibrar);
+		Assert.False(Play.Find("VibrateLine").GetComponent<SpriteRenderer>().enabled);
 	}
 
 	[Fact]
@@ -116,6 +117,7 @@ public class MenuTests
 		Assert.Equal(2, PlayerPrefs.GetInt("Idioma"));
 		Assert.Equal(2, Play.FM.Idioma);
 		Assert.Equal("PROXIMAMENTE!!", Menu.Text("TitleComing"));
+		Assert.False(Play.Find("LanguageLine").GetComponent<SpriteRenderer>().enabled);
 		Menu.Press("EnglishButtonPressed");
 		Assert.Equal("COMING SOON!!", Menu.Text("TitleComing"));
 	}

@@ -80,6 +80,8 @@ public class RewardTests
 		Engine.Run(0.2f);
 		Assert.True(juego.RouletteMenu);
 		Assert.True(juego.GoFree.activeSelf);
+		Play.Do("tap GoPaid");
+		Assert.False(juego.Yes_No);
 		int prizes = Prizes();
 		Play.Do("press ControladorJuego.SpinForFree");
 		Play.Do("press ControladorJuego.SpinForFree");
@@ -117,5 +119,8 @@ public class RewardTests
 		Engine.Run(1f);
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstRoulleteDone"));
 		Assert.True(tutorial == null);
+		// The free-spin badge and notice go on without the tutorial: the next spin is an hour away.
+		Assert.False(Play.Script<FreeSpinsNumber>().NumberGameOver.gameObject.activeSelf);
+		Assert.Equal("Free Spin available in:", Play.Script<AvisoGiroGratis>().Aviso_EN.text);
 	}
 }

@@ -82,6 +82,7 @@ public class ShopTests
 		Assert.True(Play.FM.DoubleTraceBlue);
 		Assert.False(Play.FM.TraceBlue);
 		Assert.Equal(1, PlayerPrefs.GetInt("DoubleTraceBlue"));
+		Assert.Equal(0, PlayerPrefs.GetInt("DoubleTraceRed"));
 	}
 
 	[Fact]
@@ -119,6 +120,7 @@ public class ShopTests
 		Engine.Run(3f);
 		Assert.Equal(0, PlayerPrefs.GetInt("DoubleTraceLock"));
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstShopDone"));
+		Assert.Null(Play.Find("Slide5"));
 	}
 }
 
