@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 using System.Collections;
 using System.Collections.Generic;
@@ -295,6 +294,7 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	private IStoreController Tienda;
 	private const string ArchivoNube = "OBSANOProgress";
 	private bool ViendoInterst;
+	private System.Action<string[]> AlLeerNube;
 
 	private static FacebookManager _instance;
 
@@ -325,12 +325,14 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 
 		PlayGamesPlatform.Activate();
 		AdColony.Configure("1.0", "OBSANO", AC_EnergyVid, AC_Interst, AC_ReviveVid, AC_X3Coins);
-		AdColony.OnVideoStarted = () => { GamePaused = true; };
+		AdColony.OnVideoStarted = VideoColonyIniciado;
 		AdColony.OnVideoFinished = VideoColonyTerminado;
-		AdColony.OnV4VCResult = (success, name, amount) => { if(success) ColonyVidSuccess = true; else ColonyVidFailed = true; };
+		AdColony.OnV4VCResult = RecompensaColony;
 		ConfigurationBuilder tienda = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
 		foreach(string pack in CoinPacks)
+		{
 			tienda.AddProduct(pack, ProductType.Consumable);
+		}
 		UnityPurchasing.Initialize(this, tienda);
 
 		AndroidNativeAudio.makePool();
@@ -483,39 +485,74 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	public void InitFB ()
 	{
 		if(!FB.IsInitialized)
-			FB.Init(() => { if(FB.IsLoggedIn) GetProfile(); IsLoggedIn = FB.IsLoggedIn; }, shown => { });
+		{
+			FB.Init(FBIniciado, null);
+		}
 		else
+		{
 			IsLoggedIn = FB.IsLoggedIn;
+		}
+	}
+
+	void FBIniciado ()
+	{
+		if(FB.IsLoggedIn)
+		{
+			GetProfile();
+		}
+		IsLoggedIn = FB.IsLoggedIn;
 	}
 
 	public void GetProfile ()
 	{
-		FB.API("/me?fields=first_name", HttpMethod.GET, result => {
-			if(result.Error == null) ProfileName = result.ResultDictionary["first_name"].ToString();
-		});
-		FB.API("/me/picture?type=square&height=128&width=128", HttpMethod.GET, result => {
-			if(result.Error == null) ProfilePic = Sprite.Create(result.Texture, new Rect(0, 0, 128, 128), new Vector2());
-		});
+		FB.API("/me?fields=first_name", HttpMethod.GET, NombreRecibido);
+		FB.API("/me/picture?type=square&height=128&width=128", HttpMethod.GET, FotoRecibida);
+	}
+
+	void NombreRecibido (IGraphResult result)
+	{
+		if(result.Error == null)
+		{
+			ProfileName = result.ResultDictionary["first_name"].ToString();
+		}
+	}
+
+	void FotoRecibida (IGraphResult result)
+	{
+		if(result.Error == null)
+		{
+			ProfilePic = Sprite.Create(result.Texture, new Rect(0, 0, 128, 128), new Vector2());
+		}
 	}
 
 	public void ShareWithUsers ()
 	{
-		FB.AppRequest("Can you beat my score: " + PlayerPrefs.GetInt("HighScore") + "?", null, new List<object>(){"app_users"}, null, null, null, null,
-			result => Debug.Log(result.Error ?? "Request sent"));
+		FB.AppRequest("Can you beat my score: " + PlayerPrefs.GetInt("HighScore") + "?", null, new List<object>(){"app_users"}, null, null, null, null, SolicitudEnviada);
+	}
+
+	void SolicitudEnviada (IAppRequestResult result)
+	{
+		Debug.Log(result.Error ?? "Request sent");
 	}
 
 	public void Invite ()
 	{
-		FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.obsano"), "OBSANO", "Come and dash with me!", null,
-			result => Debug.Log(result.Error ?? "Invite sent"));
+		FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.obsano"), "OBSANO", "Come and dash with me!", null, InvitacionEnviada);
 	}
 
+	void InvitacionEnviada (IShareResult result)
+	{
+		Debug.Log(result.Error ?? "Invite sent");
+	}
+
+	/// <summary>Logs out, and the open Facebook panel redraws itself logged out.</summary>
 	public void CerrarFB ()
 	{
 		FB.LogOut();
 		IsLoggedIn = false;
 		ProfileName = null;
 		ProfilePic = null;
+		GameObject.FindGameObjectWithTag("FBController").SendMessage("EnaFBMenu");
 	}
 
 	/// <summary>
@@ -530,7 +567,7 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	IEnumerator CompartirAndroid ()
 	{
 		yield return new WaitForEndOfFrame();
-		ShareSheet.Share(mensajeShareAndroid, new Texture2D());
+		ShareSheet.Share(mensajeShareAndroid, ScreenCapture.CaptureScreenshotAsTexture());
 		PlayerPrefs.SetInt("SharesDone", PlayerPrefs.GetInt("SharesDone") + 1);
 		HideButtons = false;
 	}
@@ -558,14 +595,31 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 		AdColony.ShowV4VC(false, AC_ReviveVid);
 	}
 
+	void VideoColonyIniciado ()
+	{
+		GamePaused = true;
+	}
+
 	// The interstitial has no reward result, so its end is the success or failure the menu waits for.
 	void VideoColonyTerminado (bool adShown)
 	{
 		GameUnPaused = true;
 		if(ViendoInterst)
 		{
-			if(adShown) ColonyVidSuccess = true; else ColonyVidFailed = true;
+			RecompensaColony(adShown, AC_Interst, 0);
 			ViendoInterst = false;
+		}
+	}
+
+	void RecompensaColony (bool success, string name, int amount)
+	{
+		if(success)
+		{
+			ColonyVidSuccess = true;
+		}
+		else
+		{
+			ColonyVidFailed = true;
 		}
 	}
 
@@ -601,11 +655,26 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	public PurchaseProcessingResult ProcessPurchase (PurchaseEventArgs e)
 	{
 		string id = e.purchasedProduct.definition.id;
-		if(id == CoinPacks[0]) Coins1Purchased = true;
-		if(id == CoinPacks[1]) Coins2Purchased = true;
-		if(id == CoinPacks[2]) Coins3Purchased = true;
-		if(id == CoinPacks[3]) Coins4Purchased = true;
-		if(id == CoinPacks[4]) Coins5Purchased = true;
+		if(id == CoinPacks[0])
+		{
+			Coins1Purchased = true;
+		}
+		if(id == CoinPacks[1])
+		{
+			Coins2Purchased = true;
+		}
+		if(id == CoinPacks[2])
+		{
+			Coins3Purchased = true;
+		}
+		if(id == CoinPacks[3])
+		{
+			Coins4Purchased = true;
+		}
+		if(id == CoinPacks[4])
+		{
+			Coins5Purchased = true;
+		}
 		return PurchaseProcessingResult.Complete;
 	}
 
@@ -620,7 +689,9 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	{
 		GameObject servicios = GameObject.FindGameObjectWithTag("GPlayServ");
 		if(servicios != null)
+		{
 			servicios.SendMessage(metodo);
+		}
 	}
 
 	/// <summary>The sign-in resumed at start for a player who signed in before.</summary>
@@ -632,56 +703,75 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	public void ConnectToGoogleServices ()
 	{
 		ConectandoAGoogle = true;
-		Social.localUser.Authenticate(success => {
-			Authenticated = success;
-			if(!success)
-			{
-				ConectandoAGoogle = false;
-				AvisarGoogle("NoInternetConnection");
-			}
-			else if(Social.localUser.id == string.Empty)
-				AvisarGoogle("UserNull");
-			else
-				GetUserID();
-		});
+		Social.localUser.Authenticate(GoogleAutenticado);
+	}
+
+	void GoogleAutenticado (bool success)
+	{
+		Authenticated = success;
+		if(!success)
+		{
+			ConectandoAGoogle = false;
+			AvisarGoogle("NoInternetConnection");
+		}
+		else if(Social.localUser.id == string.Empty)
+		{
+			AvisarGoogle("UserNull");
+		}
+		else
+		{
+			GetUserID();
+		}
 	}
 
 	public void DisconnectToGoogleServices ()
 	{
 		PlayGamesPlatform.Instance.SignOut();
 		Authenticated = false;
-		LocalUserID = string.Empty;
 	}
 
-	/// <summary>Reads the cloud save: none yet uploads this device's progress, else its owner is checked.</summary>
+	/// <summary>
+	/// Reads the signed-in player's cloud save: none yet uploads this device's progress as theirs.
+	/// Else the save's player (CloudUserID) is checked against the one whose progress this device
+	/// holds (LocalUserID, kept since the device last saved or loaded; the signed-in player on a
+	/// device that never did).
+	/// </summary>
 	public void GetUserID ()
 	{
-		LocalUserID = Social.localUser.id;
-		LeerNube(datos => {
-			if(datos == null)
-			{
-				AvisarGoogle("UserFirstTime");
-				PlayerPrefs.SetInt("LogInGoogleAuto", 1);
-				LogInGoogleAuto = 1;
-				SaveProgress();
-			}
-			else
-			{
-				CloudUserID = datos[0];
-				AvisarGoogle("RevisarUserId");
-			}
-			ConectandoAGoogle = false;
-		});
+		LocalUserID = PlayerPrefs.GetString("LocalUserID", Social.localUser.id);
+		LeerNube(NubeDelJugador);
+	}
+
+	void NubeDelJugador (string[] datos)
+	{
+		if(datos == null)
+		{
+			AvisarGoogle("UserFirstTime");
+			PlayerPrefs.SetInt("LogInGoogleAuto", 1);
+			LogInGoogleAuto = 1;
+			SaveProgress();
+		}
+		else
+		{
+			CloudUserID = datos[0];
+			AvisarGoogle("RevisarUserId");
+		}
+		ConectandoAGoogle = false;
 	}
 
 	/// <summary>Same player: when the cloud progress differs from this device's, the player chooses.</summary>
 	public void LoadFromCloud ()
 	{
-		LeerNube(datos => {
-			if(datos != null && string.Join("\n", datos, 1, datos.Length - 1) != string.Join("\n", Progreso()))
-				AvisarGoogle("SaveOrLoad");
-			ConectandoAGoogle = false;
-		});
+		LeerNube(NubeParaComparar);
+	}
+
+	void NubeParaComparar (string[] datos)
+	{
+		if(datos != null && string.Join("\n", datos, 1, datos.Length - 1) != string.Join("\n", Progreso()))
+		{
+			AvisarGoogle("SaveOrLoad");
+		}
+		ConectandoAGoogle = false;
 	}
 
 	public void SaveButtonPressed ()
@@ -706,7 +796,6 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	{
 		ChangeUserSign = false;
 		AvisarGoogle("HideCambiarUsuario");
-		CloudUserID = LocalUserID;
 		PlayerPrefs.SetInt("LogInGoogleAuto", 1);
 		LogInGoogleAuto = 1;
 		CargarNube();
@@ -733,51 +822,90 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 		}
 		SavingProgress = true;
 		AvisarGoogle("AutoSaving1");
-		PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(ArchivoNube, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (status, juego) => {
-			if(status != SavedGameRequestStatus.Success)
-			{
-				AvisarGoogle("NotSaved");
-				return;
-			}
-			AvisarGoogle("AutoSaving2");
-			List<string> datos = Progreso();
-			datos.Insert(0, Social.localUser.id);
-			PlayGamesPlatform.Instance.SavedGame.CommitUpdate(juego, new SavedGameMetadataUpdate(), Encoding.UTF8.GetBytes(string.Join("\n", datos)), (estado, guardado) => {
-				AvisarGoogle(estado == SavedGameRequestStatus.Success ? "GameSaved" : "NotSaved");
-			});
-		});
+		PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(ArchivoNube, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, NubeParaGuardar);
+	}
+
+	void NubeParaGuardar (SavedGameRequestStatus status, ISavedGameMetadata juego)
+	{
+		if(status != SavedGameRequestStatus.Success)
+		{
+			AvisarGoogle("NotSaved");
+			return;
+		}
+		AvisarGoogle("AutoSaving2");
+		List<string> datos = Progreso();
+		datos.Insert(0, Social.localUser.id);
+		PlayGamesPlatform.Instance.SavedGame.CommitUpdate(juego, new SavedGameMetadataUpdate(), Encoding.UTF8.GetBytes(string.Join("\n", datos)), NubeGuardada);
+	}
+
+	void NubeGuardada (SavedGameRequestStatus estado, ISavedGameMetadata guardado)
+	{
+		if(estado != SavedGameRequestStatus.Success)
+		{
+			AvisarGoogle("NotSaved");
+			return;
+		}
+		AvisarGoogle("GameSaved");
+		DuenoDelProgreso(Social.localUser.id);
+	}
+
+	// The player whose progress this device now holds.
+	void DuenoDelProgreso (string id)
+	{
+		LocalUserID = id;
+		PlayerPrefs.SetString("LocalUserID", id);
 	}
 
 	void LeerNube (System.Action<string[]> listo)
 	{
-		PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(ArchivoNube, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (status, juego) => {
-			if(status != SavedGameRequestStatus.Success)
-			{
-				ConectandoAGoogle = false;
-				AvisarGoogle("NoInternetConnection");
-				return;
-			}
-			PlayGamesPlatform.Instance.SavedGame.ReadBinaryData(juego, (estado, bytes) => {
-				listo(bytes.Length == 0 ? null : Encoding.UTF8.GetString(bytes).Split('\n'));
-			});
-		});
+		AlLeerNube = listo;
+		PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(ArchivoNube, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, NubeAbierta);
+	}
+
+	void NubeAbierta (SavedGameRequestStatus status, ISavedGameMetadata juego)
+	{
+		if(status != SavedGameRequestStatus.Success)
+		{
+			ConectandoAGoogle = false;
+			AvisarGoogle("NoInternetConnection");
+			return;
+		}
+		PlayGamesPlatform.Instance.SavedGame.ReadBinaryData(juego, NubeLeida);
+	}
+
+	void NubeLeida (SavedGameRequestStatus estado, byte[] bytes)
+	{
+		if(bytes.Length == 0)
+		{
+			AlLeerNube(null);
+		}
+		else
+		{
+			AlLeerNube(Encoding.UTF8.GetString(bytes).Split('\n'));
+		}
 	}
 
 	/// <summary>Writes the cloud progress over this device's and reloads what this manager keeps of it.</summary>
 	void CargarNube ()
 	{
-		LeerNube(datos => {
-			if(datos == null)
-				return;
-			for(int i = 1; i < datos.Length; i++)
-			{
-				string[] par = datos[i].Split('=');
-				PlayerPrefs.SetInt(par[0], int.Parse(par[1]));
-			}
-			CargarPreferencias();
-			ConectandoAGoogle = false;
-			DiferentGameLoaded = true;
-		});
+		LeerNube(NubeParaCargar);
+	}
+
+	void NubeParaCargar (string[] datos)
+	{
+		if(datos == null)
+		{
+			return;
+		}
+		for(int i = 1; i < datos.Length; i++)
+		{
+			string[] par = datos[i].Split('=');
+			PlayerPrefs.SetInt(par[0], int.Parse(par[1]));
+		}
+		DuenoDelProgreso(datos[0]);
+		CargarPreferencias();
+		ConectandoAGoogle = false;
+		DiferentGameLoaded = true;
 	}
 
 	/// <summary>The progress keys that exist on this device, as key=value lines.</summary>
@@ -788,8 +916,9 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 			"FirstShopDone", "FirstRoulleteDone", "FirstGameOverDone", "PurchasesDone", "SpinsDone", "RevivesUsed", "ShieldsUsed", "SlowsUsed",
 			"SharesDone", "TriplesDone", "Tutorial0101", "Tutorial0102", "Tutorial0103", "Tutorial0106", "Tutorial0108", "Tutorial0109", "Tutorial0110", "Tutorial0201",
 			"DoubleTraceLock", "DogStepLock", "BublesLock", "GhostsLock", "InfiniteLock", "HippieLock", "WingsLock", "DolphinsLock", "SpaceShipLock",
-			"Trace_SunLock", "Trace_MaskLock", "Trace_DropsLock", "Trace_DarkSkullLock", "Trace_WhiteSkullLock", "Trace_PinkFlowerLock"};
+			"SunLock", "MaskLock", "DropsLock", "DarkSkullLock", "WhiteSkullLock", "PinkFlowerLock"};
 		for(int pack = 1; pack <= 3; pack++)
+		{
 			for(int nivel = 1; nivel <= 15; nivel++)
 			{
 				string pp = pack.ToString("00"), nn = nivel.ToString("00");
@@ -797,10 +926,15 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 				claves.Add("Star" + pp + "_" + nn);
 				claves.Add("level" + pp + nn);
 			}
+		}
 		List<string> datos = new List<string>();
 		foreach(string clave in claves)
+		{
 			if(PlayerPrefs.HasKey(clave))
+			{
 				datos.Add(clave + "=" + PlayerPrefs.GetInt(clave));
+			}
+		}
 		return datos;
 	}
 
@@ -809,13 +943,21 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	void Logro (string logro, string contador, int meta)
 	{
 		if(Social.localUser.authenticated)
-			Social.ReportProgress(logro, System.Math.Min(100.0, PlayerPrefs.GetInt(contador) * 100.0 / meta), ok => { });
+		{
+			Social.ReportProgress(logro, System.Math.Min(100.0, PlayerPrefs.GetInt(contador) * 100.0 / meta), Reportado);
+		}
 	}
 
 	void Puntaje (string tabla, string clave)
 	{
 		if(Social.localUser.authenticated)
-			Social.ReportScore(PlayerPrefs.GetInt(clave), tabla, ok => { });
+		{
+			Social.ReportScore(PlayerPrefs.GetInt(clave), tabla, Reportado);
+		}
+	}
+
+	void Reportado (bool ok)
+	{
 	}
 
 	public void CheckAchiv_Spins ()

@@ -131,4 +131,10 @@ namespace UnityEngine
 	}
 
 	public class Texture2D : Object { }
+
+	/// <summary>Nothing is drawn here: a screenshot is a blank texture.</summary>
+	public static class ScreenCapture
+	{
+		public static Texture2D CaptureScreenshotAsTexture() { return new Texture2D(); }
+	}
 }

@@ -25,6 +25,7 @@ static class Play
 		NotificationManager.Sent.Clear();
 		ShareSheet.Shared.Clear();
 		PlayGamesPlatform.Instance.SignOut();
+		PlayGamesPlatform.PlayerId = "local-player";
 		PlayGamesPlatform.StoreFolder = Path.Combine(Path.GetTempPath(), "obsano-cloud-" + System.Guid.NewGuid());
 		PlayGamesPlatform.Reported.Clear();
 		Advertisement.Result = ShowResult.Finished;

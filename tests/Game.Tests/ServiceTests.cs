@@ -162,8 +162,13 @@ public class GoogleTests
 	[Fact]
 	public void J20_ASecondDeviceLoadsTheCloudProgress()
 	{
-		Menu.Open(("Keys", 1), ("Monedas", 900));
+		Menu.Open(("Keys", 1), ("Monedas", 900), ("Gemas", 2000), ("FirstShopDone", 1));
 		string cloud = PlayGamesPlatform.StoreFolder;
+		Menu.Press("ShopButtonPressed");
+		Play.Do("press TracesManager.Sun_Trace");
+		Menu.Press("YesPurchase");
+		Engine.Run(3f);
+		Play.Do("back");
 		Menu.Press("GpgInButtonPressed");
 		Menu.Press("Misiones");
 		Menu.Press("BotonNivel03");
@@ -180,16 +185,30 @@ public class GoogleTests
 		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
 		Assert.Equal(900, PlayerPrefs.GetInt("Monedas"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Bloqueo01_04"));
+		Assert.Equal(0, PlayerPrefs.GetInt("SunLock"));
 	}
 
 	[Fact]
-	public void J20_AnotherPlayersSaveAsksToChangeUser()
+	public void J20_AnotherAccountOnThisDeviceAsksToChangeUser()
 	{
 		foreach (bool change in new[] { true, false })
 		{
+			// Bea's progress is in the cloud, saved from her own device.
+			Menu.Open(("Monedas", 900));
+			string cloud = PlayGamesPlatform.StoreFolder;
+			PlayGamesPlatform.PlayerId = "bea";
+			Menu.Press("GpgInButtonPressed");
+			Engine.Run(1f);
+
+			// This device holds Ana's progress; then Bea signs in on it.
 			Menu.Open(("Monedas", 10));
-			Directory.CreateDirectory(PlayGamesPlatform.StoreFolder);
-			File.WriteAllText(Path.Combine(PlayGamesPlatform.StoreFolder, PlayGamesPlatform.PlayerId + "_OBSANOProgress.sav"), "another-player\nMonedas=900");
+			PlayGamesPlatform.StoreFolder = cloud;
+			PlayGamesPlatform.PlayerId = "ana";
+			Menu.Press("GpgInButtonPressed");
+			Engine.Run(1f);
+			Assert.False(Play.FM.ChangeUserSign);
+			Menu.Press("GpgOutButtonPressed");
+			PlayGamesPlatform.PlayerId = "bea";
 			Menu.Press("GpgInButtonPressed");
 			Engine.Run(1f);
 			Assert.True(Play.FM.ChangeUserSign);
@@ -219,7 +238,9 @@ public class FacebookTests
 		Assert.Contains("Facebook share", Play.Log.ToString());
 		Menu.Press("FBLogOutOf");
 		Assert.False(Play.FM.IsLoggedIn);
-		Assert.Null(Play.FM.ProfileName);
+		Assert.False(Play.Find("UserNameText").activeSelf);
+		Assert.False(Play.Find("FBLogOut").activeSelf);
+		Assert.True(Play.Find("FBLogIn").activeSelf);
 
 		FB.LoginError = "network";
 		Menu.Press("FBLogInTo");
