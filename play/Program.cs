@@ -7,12 +7,14 @@ using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
 using GooglePlayGames;
+using UnityEngine.Advertisements;
 
 /// <summary>
 /// The start: plays the role of the Unity player. It loads the first scene and reads typed commands
 /// that touch, press buttons and let time pass, and prints what the game logs.
 /// Settings (environment): GAME_PREFS (PlayerPrefs file), GAME_FB_NAME (the Facebook account's first
-/// name), GAME_GPG_PLAYER (the Google Play Games player id), GAME_CLOUD (the saved-games folder).
+/// name; empty, no account), GAME_GPG_PLAYER (the Google Play Games player id; empty, no account),
+/// GAME_CLOUD (the saved-games folder), GAME_ADS (unset: every ad is watched; none, skipped, failed).
 /// </summary>
 public static class Program
 {
@@ -23,6 +25,7 @@ public static class Program
 		FB.AccountFirstName = Environment.GetEnvironmentVariable("GAME_FB_NAME") ?? "Player";
 		PlayGamesPlatform.PlayerId = Environment.GetEnvironmentVariable("GAME_GPG_PLAYER") ?? "local-player";
 		PlayGamesPlatform.StoreFolder = Environment.GetEnvironmentVariable("GAME_CLOUD") ?? "cloud";
+		Advertisement.Ads = Environment.GetEnvironmentVariable("GAME_ADS");
 		SceneTable.Register();
 		Engine.LoadFirstScene(SceneTable.FirstScene);
 		Engine.Frame();

@@ -33,10 +33,8 @@ namespace Facebook.Unity
 
 	public static class FB
 	{
-		/// <summary>The local account's first name (a setting of the start).</summary>
+		/// <summary>The local account's first name (a setting of the start); empty, no account.</summary>
 		public static string AccountFirstName = "Player";
-		/// <summary>Set by a test to make the next login fail with this error.</summary>
-		public static string LoginError;
 
 		public static bool IsInitialized { get; private set; }
 		public static bool IsLoggedIn { get; private set; }
@@ -49,8 +47,7 @@ namespace Facebook.Unity
 
 		public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
 		{
-			string error = LoginError;
-			LoginError = null;
+			string error = AccountFirstName == "" ? "no Facebook account on this device" : null;
 			if (error == null) IsLoggedIn = true;
 			callback?.Invoke(new Result { Error = error });
 		}

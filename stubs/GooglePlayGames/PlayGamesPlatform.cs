@@ -63,7 +63,8 @@ namespace GooglePlayGames
 
 			public void Authenticate(Action<bool> callback)
 			{
-				signedIn = PlayerId;
+				// An empty id: no Google account on the device, so the sign-in fails.
+				signedIn = PlayerId == "" ? null : PlayerId;
 				callback(signedIn != null);
 			}
 		}

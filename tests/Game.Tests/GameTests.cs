@@ -41,6 +41,12 @@ static class Run
 	public static void AdventureResults(params (string key, int value)[] prefs)
 	{
 		Run.Endless(null, prefs);
+		LoseAndDecline();
+	}
+
+	/// <summary>The run started, lost and the revive declined, to its result screen.</summary>
+	public static void LoseAndDecline()
+	{
 		Run.Go();
 		Engine.Run(2f);
 		Play.Do("release");

@@ -28,7 +28,8 @@ static class Play
 		PlayGamesPlatform.PlayerId = "local-player";
 		PlayGamesPlatform.StoreFolder = Path.Combine(Path.GetTempPath(), "obsano-cloud-" + System.Guid.NewGuid());
 		PlayGamesPlatform.Reported.Clear();
-		Advertisement.Result = ShowResult.Finished;
+		Advertisement.Ads = null;
+		FB.AccountFirstName = "Player";
 		UnityPurchasing.Paying = false;
 		if (FB.IsLoggedIn) FB.LogOut();
 		SceneTable.Register();

@@ -7,16 +7,20 @@ public class RewardTests
 {
 	static int Items() { return new[] { "Revives", "Shields", "Slows", "Gemas", "Keys" }.Sum(PlayerPrefs.GetInt); }
 
-	[Fact]
-	public void J08_FreeVideoRefillsEnergyAndClosesThePrompt()
+	[Theory]
+	[InlineData(null, 75)]
+	[InlineData("skipped", 5)]
+	[InlineData("none", 5)]
+	public void J08_OnlyAWholeFreeVideoRefillsEnergyAndClosesThePrompt(string ads, int energy)
 	{
 		Menu.Open(("Energy", 5));
+		Advertisement.Ads = ads;
 		Menu.Press("Jugar");
 		Assert.True(Play.FM.YesNoEnergy);
 		Menu.Press("FreeEnergyPress");
 		Engine.Run(3f);
-		Assert.Equal(75, PlayerPrefs.GetInt("Energy"));
-		Assert.False(Play.FM.YesNoEnergy);
+		Assert.Equal(energy, PlayerPrefs.GetInt("Energy"));
+		Assert.Equal(ads != null, Play.FM.YesNoEnergy);
 	}
 
 	[Fact]
@@ -51,17 +55,23 @@ public class RewardTests
 	[Fact]
 	public void J36_TheGemChestOpensOnlyAfterAWholeVideo()
 	{
-		foreach (ShowResult result in new[] { ShowResult.Skipped, ShowResult.Finished })
+		foreach (string ads in new[] { "skipped", null })
 		{
 			Run.AdventureResults(("FirstRoulleteDone", 1), ("Gemas", 0));
 			var chests = Play.Script<ChestsManager>();
 			Assert.True(chests.GemChest.activeSelf);
-			Advertisement.Result = result;
+			Advertisement.Ads = ads;
 			Play.Do("press ChestsManager.PlayVideo");
 			Engine.Run(6f);
-			if (result == ShowResult.Finished) Assert.InRange(PlayerPrefs.GetInt("Gemas"), 50, 69);
+			if (ads == null) Assert.InRange(PlayerPrefs.GetInt("Gemas"), 50, 69);
 			else Assert.Equal(0, PlayerPrefs.GetInt("Gemas"));
 		}
+
+		// With no ad to be had, the gem chest is not offered.
+		Run.Endless(null, ("FirstRoulleteDone", 1));
+		Advertisement.Ads = "none";
+		Run.LoseAndDecline();
+		Assert.False(Play.Script<ChestsManager>().GemChest.activeSelf);
 	}
 
 	/// <summary>Roulette prizes held: items, plus coins in 200s once the count-up is settled by a tap.</summary>

@@ -138,12 +138,14 @@ public class GoogleTests
 		Assert.False(Social.localUser.authenticated);
 		Assert.Equal(0, PlayerPrefs.GetInt("LogInGoogleAuto"));
 
-		string player = PlayGamesPlatform.PlayerId;
-		PlayGamesPlatform.PlayerId = null;
+		// No Google account on the device: the sign-in fails, and Play still works.
+		PlayGamesPlatform.PlayerId = "";
 		Menu.Press("GpgInButtonPressed");
-		PlayGamesPlatform.PlayerId = player;
 		Assert.Equal("Unable to connect to Google Play Games.", Menu.Text("AvisosGoogle"));
 		Assert.False(Play.FM.ConectandoAGoogle);
+		Menu.Press("Jugar");
+		Engine.Run(1f);
+		Assert.Equal("Endless_01", Engine.ActiveScene);
 	}
 
 	[Fact]
@@ -242,9 +244,11 @@ public class FacebookTests
 		Assert.False(Play.Find("FBLogOut").activeSelf);
 		Assert.True(Play.Find("FBLogIn").activeSelf);
 
-		FB.LoginError = "network";
+		// No Facebook account on the device: the login answers an error and the panel stays logged out.
+		FB.AccountFirstName = "";
 		Menu.Press("FBLogInTo");
-		Assert.Contains("network", Play.Log.ToString());
+		Assert.Contains("no Facebook account", Play.Log.ToString());
 		Assert.False(FB.IsLoggedIn);
+		Assert.True(Play.Find("FBLogIn").activeSelf);
 	}
 }
