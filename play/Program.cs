@@ -29,7 +29,7 @@ public static class Program
 		SceneTable.Register();
 		Engine.LoadFirstScene(SceneTable.FirstScene);
 		Engine.Frame();
-		Console.WriteLine("Commands: press Type.Method | tap TAG | hold TAG | move TAG | release | enter TAG | back | wait SECONDS | prefs [KEY] | show | scene | quit");
+		Console.WriteLine("Commands: press Type.Method | tap TAG | hold TAG | move TAG | release | enter TAG | back | wait SECONDS | prefs KEY | show | scene | quit");
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 		{

@@ -11,7 +11,7 @@ namespace Facebook.Unity
 	public delegate void InitDelegate();
 	public delegate void HideUnityDelegate(bool isUnityShown);
 
-	public enum HttpMethod { GET, POST, DELETE }
+	public enum HttpMethod { GET }
 
 	public interface IResult
 	{

@@ -12,9 +12,9 @@ namespace GooglePlayGames
 {
 	public class PlayGamesPlatform : ISocialPlatform
 	{
-		/// <summary>The local player's id (a setting of the start); null means no player can sign in.</summary>
+		/// <summary>The local player's id (a setting of the start); empty, no account on the device.</summary>
 		public static string PlayerId = "local-player";
-		/// <summary>Folder of the saved games; null keeps them in memory.</summary>
+		/// <summary>Folder of the saved games (a setting of the start).</summary>
 		public static string StoreFolder;
 		/// <summary>What was reported: leaderboard or achievement id to value.</summary>
 		public static readonly Dictionary<string, double> Reported = new Dictionary<string, double>();
@@ -71,8 +71,6 @@ namespace GooglePlayGames
 
 		class SavedGames : ISavedGameClient
 		{
-			static readonly Dictionary<string, byte[]> memory = new Dictionary<string, byte[]>();
-
 			string PathOf(ISavedGameMetadata game) { return Path.Combine(StoreFolder, Instance.player.id + "_" + game.Filename + ".sav"); }
 
 			public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy strategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
@@ -83,16 +81,13 @@ namespace GooglePlayGames
 
 			public void ReadBinaryData(ISavedGameMetadata game, Action<SavedGameRequestStatus, byte[]> callback)
 			{
-				byte[] data;
-				if (StoreFolder == null) memory.TryGetValue(Instance.player.id + game.Filename, out data);
-				else data = File.Exists(PathOf(game)) ? File.ReadAllBytes(PathOf(game)) : null;
-				callback(SavedGameRequestStatus.Success, data ?? new byte[0]);
+				callback(SavedGameRequestStatus.Success, File.Exists(PathOf(game)) ? File.ReadAllBytes(PathOf(game)) : new byte[0]);
 			}
 
 			public void CommitUpdate(ISavedGameMetadata game, SavedGameMetadataUpdate update, byte[] data, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
 			{
-				if (StoreFolder == null) memory[Instance.player.id + game.Filename] = data;
-				else { Directory.CreateDirectory(StoreFolder); File.WriteAllBytes(PathOf(game), data); }
+				Directory.CreateDirectory(StoreFolder);
+				File.WriteAllBytes(PathOf(game), data);
 				callback(SavedGameRequestStatus.Success, game);
 			}
 		}
@@ -108,9 +103,9 @@ namespace GooglePlayGames.BasicApi { }
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-	public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
-	public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged }
-	public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
+	public enum DataSource { ReadCacheOrNetwork }
+	public enum ConflictResolutionStrategy { UseLongestPlaytime }
+	public enum SavedGameRequestStatus { Success = 1, AuthenticationError = -3 }
 
 	public interface ISavedGameMetadata
 	{

@@ -38,6 +38,7 @@ namespace UnityEngine
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
 		public static string ActiveScene { get; private set; }
 		public static bool QuitRequested { get; internal set; }
+		/// <summary>Frames run so far; a press between two frames belongs to the one that follows.</summary>
 		public static int FrameCount { get; private set; }
 
 		/// <summary>Drops every object, coroutine, touch and pref: a fresh player.</summary>
@@ -62,7 +63,6 @@ namespace UnityEngine
 		{
 			Time.deltaTime = FrameTime * Time.timeScale;
 			gameTime += Time.deltaTime;
-			FrameCount++;
 			foreach (MonoBehaviour b in Behaviours())
 				if (!b.started && b.enabled) { b.started = true; Send(b, "Start"); }
 			foreach (MonoBehaviour b in Behaviours()) Send(b, "FixedUpdate");
@@ -76,6 +76,7 @@ namespace UnityEngine
 			StepCoroutines(true);
 			Input.Advance();
 			EndOfFrame();
+			FrameCount++;
 		}
 
 		public static void Run(float seconds)
@@ -263,6 +264,8 @@ namespace UnityEngine
 			{
 				if (co.done || (co.waitingFor is WaitForEndOfFrame) != endOfFrame) continue;
 				if (co.waitingFor is Coroutine inner && !inner.done) continue;
+				// "yield return null" resumes on the next frame.
+				if (co.waitingFor == null && co.yieldedIn == FrameCount) continue;
 				if (gameTime + 1e-4f < co.resumeAt) continue;
 				Step(co);
 			}
@@ -281,6 +284,7 @@ namespace UnityEngine
 				if (!more) { co.stack.Pop(); continue; }
 				object y = top.Current;
 				co.waitingFor = y;
+				co.yieldedIn = FrameCount;
 				co.resumeAt = y is WaitForSeconds w ? gameTime + w.seconds : 0;
 				if (y is IEnumerator nested) { co.stack.Push(nested); continue; }
 				return;

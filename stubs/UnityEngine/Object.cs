@@ -208,6 +208,7 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal object waitingFor;
 		internal float resumeAt;
+		internal int yieldedIn;
 		internal bool done;
 	}
 

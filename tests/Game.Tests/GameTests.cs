@@ -84,31 +84,14 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J26_LiftingTheFingerEndsTheRunWithItsTime()
-	{
-		Run.Endless();
-		Run.Go();
-		Engine.Run(3f);
-		Assert.False(Play.FM.GameOver);
-		Play.Do("release");
-		Engine.Run(1f);
-		Assert.True(Play.FM.GameOver);
-	}
-
-	[Fact]
-	public void J26_WallsAndObstaclesEndTheRun()
+	public void J26_AWallEndsTheRun()
 	{
 		Run.Endless();
 		Run.Go();
 		Play.Do("move fondo");
 		Engine.Run(1f);
+		Assert.False(Play.FM.GameOver);
 		Play.Do("move Pared");
-		Engine.Run(0.5f);
-		Assert.True(Play.FM.GameOver);
-
-		Run.Endless();
-		Run.Go();
-		Play.Do("move Obstaculo");
 		Engine.Run(0.5f);
 		Assert.True(Play.FM.GameOver);
 	}

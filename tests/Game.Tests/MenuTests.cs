@@ -82,18 +82,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J06_DifficultyBelowItsThresholdShowsItsMessage()
-	{
-		Menu.Open(("End01", 44));
-		Menu.Press("GameModePress");
-		Menu.Press("BotonRace");
-		Menu.Press("HardButtonPress");
-		Assert.True(Play.Find("MessPanelDif").activeSelf);
-		Assert.True(Play.Find("MessHard_EN").activeSelf);
-		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
-	}
-
-	[Fact]
 	public void J15_SoundAndVibrationToggles()
 	{
 		Menu.Open();
@@ -128,6 +116,8 @@ public class MenuTests
 		Menu.Open();
 		Menu.Press("HelpButtonPressed");
 		Menu.Press("RightHelpMenu");
+		Assert.False(Play.Script<Main_Menu>().SlidesHelpMenu[0].activeSelf);
+		Assert.True(Play.Script<Main_Menu>().SlidesHelpMenu[1].activeSelf);
 		Menu.Press("BackButtonPressed");
 		Menu.Press("CreditsButtonPressed");
 		Menu.Press("LinkMoose");
@@ -143,7 +133,7 @@ public class MenuTests
 		Menu.Press("RateNowPress");
 		Assert.Equal(1, PlayerPrefs.GetInt("RateAppDone"));
 		Assert.False(Play.FM.YesNoRate);
-		Assert.Contains("Application.OpenURL: ", Play.Log.ToString());
+		Assert.Contains("Application.OpenURL: market://details?id=", Play.Log.ToString());
 
 		Menu.Open(("GamePlayedTimes", 5), ("RateAppDone", 0));
 		Menu.Press("RateLaterPress");

@@ -149,16 +149,23 @@ public class GoogleTests
 	}
 
 	[Fact]
-	public void J19_RecordsReachTheLeaderboardOnlyWhenSignedIn()
+	public void J19_ARecordReachesTheLeaderboardOnlyWhenSignedIn()
 	{
-		Menu.Open(("HighScore", 42));
-		Play.FM.HighScoreEnd01();
-		Assert.Empty(PlayGamesPlatform.Reported);
-		Menu.Press("GpgInButtonPressed");
-		Play.FM.HighScoreEnd01();
-		Assert.Equal(42, PlayGamesPlatform.Reported[OBSANOResources.leaderboard_best_score]);
-		Menu.Press("LeaderboradPressed");
-		Assert.Contains("leaderboards screen", Play.Log.ToString());
+		foreach (bool signedIn in new[] { false, true })
+		{
+			Menu.Open(("Tutorial0101", 1), ("FirstGameOverDone", 1), ("FirstRoulleteDone", 1), ("HighScore", 0));
+			if (signedIn)
+			{
+				Menu.Press("GpgInButtonPressed");
+				Menu.Press("LeaderboradPressed");
+				Assert.Contains("leaderboards screen", Play.Log.ToString());
+			}
+			Menu.Press("Jugar");
+			Engine.Run(2f);
+			Run.LoseAndDecline();
+			Assert.Equal(2, PlayerPrefs.GetInt("HighScore"));
+			Assert.Equal(signedIn, PlayGamesPlatform.Reported.TryGetValue(OBSANOResources.leaderboard_best_score, out double score) && score == 2);
+		}
 	}
 
 	[Fact]

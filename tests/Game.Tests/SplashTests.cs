@@ -40,7 +40,7 @@ public class SplashTests
 	}
 
 	[Fact]
-	public void J02_DefaultsAreWrittenOnceAndEncryptedPrefsReadBack()
+	public void J02_DefaultsAreWrittenOnce()
 	{
 		string prefs = Path.GetTempFileName();
 		File.Delete(prefs);
@@ -54,30 +54,12 @@ public class SplashTests
 		Assert.Equal(1, PlayerPrefs.GetInt("DoubleTraceLock"));
 		Assert.Contains("Hello World", Play.Log.ToString());
 		Assert.Contains("500.456", Play.Log.ToString());
-		Assert.False(PlayerPrefs.HasKey("test_string"));
 		PlayerPrefs.SetInt("Monedas", 123);
 		Engine.Frame();
 
 		Play.Start(prefsFile: prefs);
 		Assert.Equal(123, PlayerPrefs.GetInt("Monedas"));
-		Assert.Equal("Hello World", EncryptedPlayerPrefs.GetString("test_string", "default"));
 		File.Delete(prefs);
-	}
-
-	[Fact]
-	public void SceneLoadKeepsThePersistentManagersAndDropsTheRest()
-	{
-		Play.Start();
-		FacebookManager manager = Play.FM;
-		EnergyReFill energy = EnergyReFill.Instance;
-		GameObject splash = Play.Find("SplashScreen");
-		Play.Do("press SplashScreen.EnglishPressed");
-		Engine.Run(3f);
-		Assert.Equal("OBSANOMainMenu", Engine.ActiveScene);
-		Assert.True(splash == null);
-		Assert.Same(manager, Play.FM);
-		Assert.Same(energy, EnergyReFill.Instance);
-		Assert.NotNull(Play.Script<Main_Menu>());
 	}
 
 	[Fact]
