@@ -55,6 +55,14 @@ static class Run
 		Engine.Run(4f);
 	}
 
+	/// <summary>Starts the run and lifts the finger at once: the run is lost.</summary>
+	public static void Lose()
+	{
+		Go();
+		Play.Do("release");
+		Engine.Run(2f);
+	}
+
 	/// <summary>Holds the start pad until Go.</summary>
 	public static void Go()
 	{
@@ -155,9 +163,7 @@ public class GameTests
 	public void J34_TheFirstGameOverTeachesTheReviveThenReviveSpendsOneAndTheRunGoesOn()
 	{
 		Run.Endless(null, ("FirstGameOverDone", 0), ("Revives", 3));
-		Run.Go();
-		Play.Do("release");
-		Engine.Run(2f);
+		Run.Lose();
 		Assert.True(Play.FM.GameOver);
 		Assert.True(Play.FM.ShowingFirstGameOverTuto);
 		Play.Do("press ControladorJuego.NoReviveButton");
@@ -185,9 +191,7 @@ public class GameTests
 	public void J35_ExitReturnsToAWorkingMenu()
 	{
 		Run.Endless();
-		Run.Go();
-		Play.Do("release");
-		Engine.Run(2f);
+		Run.Lose();
 		Play.Do("hold Salir");
 		Play.Do("release");
 		Assert.Equal("Exit to Main Menu?", Menu.Text("TextoAviso"));
@@ -249,9 +253,7 @@ public class GameTests
 		Assert.Equal("You need at least 10 points of Energy to be able to play.", Play.FM.TextLackEnergy);
 
 		Run.Endless(null, ("FirstRoulleteDone", 1));
-		Run.Go();
-		Play.Do("release");
-		Engine.Run(2f);
+		Run.Lose();
 		Play.Do("hold ReStart");
 		Play.Do("release");
 		Assert.Equal("Do you want to restart?", Menu.Text("TextoAviso"));

@@ -158,9 +158,7 @@ public class MenuTests
 	public void J24_EnergyRefillsInTheMenuAfterARunOnePointAMinuteWithCatchUp()
 	{
 		Run.Endless(null, ("Energy", 50));
-		Run.Go();
-		Play.Do("release");
-		Engine.Run(2f);
+		Run.Lose();
 		Play.Do("hold Salir");
 		Play.Do("release");
 		Play.Do("press ControladorJuego.YesButton");

@@ -45,9 +45,7 @@ public class ShopTests
 	public void J09_J10_TheInGameShopOpensFromTheReviveSignAndSellsItemsAndCoins()
 	{
 		Run.Endless(null, ("FirstGameOverDone", 1), ("Revives", 0), ("Monedas", 1000), ("FirstShopDone", 1), ("FirstRoulleteDone", 1));
-		Run.Go();
-		Play.Do("release");
-		Engine.Run(2f);
+		Run.Lose();
 		Play.Do("tap Revive");
 		Play.Do("tap GetReviveButton");
 		Assert.True(ControladorJuego.Instance.ShopMenu);
