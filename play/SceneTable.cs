@@ -59,6 +59,9 @@ public static class SceneTable
 		// The black overlay of the endless results is clear until its fade starts.
 		juego.BlackBack = Make("BlackBack", "Untagged", typeof(SpriteRenderer));
 		juego.BlackBack.GetComponent<SpriteRenderer>().color = new Color(0, 0, 0, 0);
+		// The space music's source is off until a run reaches space.
+		juego.MusicaSpace = Make("MusicaSpace", "Untagged", typeof(AudioSource));
+		juego.MusicaSpace.GetComponent<AudioSource>().enabled = false;
 		// Each slide tutorial (Tuto0102EN, Tuto0102ES, ...) is its own set of slides, hidden until
 		// ControladorJuego.SetTuto shows it.
 		foreach (FieldInfo field in typeof(ControladorJuego).GetFields().Where(f => f.Name.StartsWith("Tuto0")))

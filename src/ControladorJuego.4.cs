@@ -203,15 +203,15 @@ public partial class ControladorJuego : MonoBehaviour
                     FacebookManager.Instance.ActiveSpeed = true;
                 }
 
-                // The last stage switches to space music at 60 s. QuitarMusicaNormal starts the
-                // fade-out of the normal track handled further down.
+                // The last stage switches to space music at 60 s, heard only with sound on.
+                // QuitarMusicaNormal starts the fade-out of the normal track handled further down.
                 if (FacebookManager.Instance.ActiveSpeed && !FacebookManager.Instance.ActiveSpace && FacebookManager.Instance.TimerEndeless > 60)
                 {
                     FacebookManager.Instance.ActiveSpeed = false;
                     FacebookManager.Instance.ActiveSpace = true;
                     MusicaNormalActive = false;
                     MusicaSpaceActive = true;
-                    MusicaSpace.transform.gameObject.GetComponent<AudioSource>().enabled = true;
+                    if (SonidoActivado == 1) { MusicaSpace.transform.gameObject.GetComponent<AudioSource>().enabled = true; }
                     QuitarMusicaNormal = true;
                 }
 

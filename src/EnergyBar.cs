@@ -51,6 +51,8 @@ public class EnergyBar : MonoBehaviour {
 				timerBack1 = 0.5f;
 			}
 		}
+		// Above 15 the blinking stops with the bar shown.
+		else StaticBar1.transform.gameObject.GetComponent<Image> ().enabled = true;
 		if (FacebookManager.Instance.MainMenuEnabled == true) {
 			InfoGema.SetActive(true);
 			textGema.text = PlayerPrefs.GetInt("Gemas").ToString();

@@ -138,7 +138,7 @@ public class EnergyReFill : MonoBehaviour {
 			}
 			if (timerSumarEnergy <= 0) 
 			{
-				if ((FacebookManager.Instance.Energy == (EnergiaActual - 5)) || FacebookManager.Instance.Energy == 0) 
+				if ((FacebookManager.Instance.Energy <= (EnergiaActual - 5)) || FacebookManager.Instance.Energy == 0) 
 				{
 					FacebookManager.Instance.RestarEnergy20 = false;
 					EnergiaTomada = false;
@@ -236,6 +236,12 @@ public class EnergyReFill : MonoBehaviour {
 			}
 		}
 		
+		// However energy got full, a stored deadline goes, so that the next deficit starts afresh.
+		if (FacebookManager.Instance.Energy >= 100 && PlayerPrefs.HasKey("HoraASeguirEnergy"))
+		{
+			PlayerPrefs.DeleteKey("HoraASeguirEnergy");
+		}
+
 		// Real-time regeneration runs only outside a started game and is checked every 15 seconds
 		// while waiting.
 		if (FacebookManager.Instance.Energy < 100  && FacebookManager.Instance.JuegoIniciadoEn==false) 

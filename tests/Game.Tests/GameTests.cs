@@ -147,13 +147,15 @@ public class GameTests
 	[Fact]
 	public void J33_SurvivingUnlocksLevelsAndTheFogComesAndGoes()
 	{
-		Run.Endless(null, ("Energy", 100));
+		Run.Endless(null, ("Energy", 100), ("Sonido", 0));
 		Run.Go();
 		Engine.Run(11f);
 		Assert.Equal(0, PlayerPrefs.GetInt("Bloqueo01_11"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Bloqueo01_12"));
 		Engine.Run(52f);
 		Assert.True(Play.FM.BlackFog);
+		// Space is reached in silence with the sound off.
+		Assert.False(Play.Script<ControladorJuego>().MusicaSpace.GetComponent<AudioSource>().enabled);
 		Engine.Run(12f);
 		Assert.False(Play.FM.BlackFog);
 		Assert.False(Play.FM.GameOver);

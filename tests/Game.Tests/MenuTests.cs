@@ -155,6 +155,25 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void J24_EnergyBoughtToFullStopsTheBlinkingAndTheRefillClock()
+	{
+		Menu.Open(("Energy", 10), ("Monedas", 3500), ("FirstShopDone", 1));
+		Assert.True(PlayerPrefs.HasKey("HoraASeguirEnergy"));
+		// The low bar blinks: it is bought full as soon as it goes off.
+		var bar = Play.Script<EnergyBar>().StaticBar1.GetComponent<UnityEngine.UI.Image>();
+		for (int frame = 0; frame < 20 && !bar.enabled; frame++) Engine.Frame();
+		for (int frame = 0; frame < 20 && bar.enabled; frame++) Engine.Frame();
+		Assert.False(bar.enabled);
+		Menu.Press("ShopButtonPressed");
+		Menu.Press("PressEnergyx100");
+		Menu.Press("YesPurchase");
+		Engine.Run(3f);
+		Assert.Equal(100, Play.FM.Energy);
+		Assert.True(bar.enabled);
+		Assert.False(PlayerPrefs.HasKey("HoraASeguirEnergy"));
+	}
+
+	[Fact]
 	public void J24_EnergyRefillsInTheMenuAfterARunOnePointAMinuteWithCatchUp()
 	{
 		Run.Endless(null, ("Energy", 50));
