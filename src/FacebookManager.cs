@@ -37,7 +37,6 @@ public class FacebookManager : MonoBehaviour, IStoreListener {
 	public bool StopTimerEndeless;
 	public float TimerEndeless;
 	public bool DestroyNow;
-	public bool NewObject;
 	public bool HideButtons;
 	public bool GamePaused;
 	public bool GameUnPaused;

@@ -283,8 +283,8 @@ public class GPlayServController : MonoBehaviour {
 		if(FacebookManager.Instance.MainMenuEnabled)
 		{
 		}
-		// Starts the 3.5 s cap that AutoSaving2's notice is waiting on. MaxWaitTime is never
-		// reset, so the cap applies once per component.
+		// Starts the 3.5 s cap that AutoSaving2's notice is waiting on, afresh for each save.
+		MaxWaitTime = 3.5f;
 		CountMaxTimeWait = true;
 	}
 

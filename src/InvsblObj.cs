@@ -41,8 +41,8 @@ public class InvsblObj : MonoBehaviour {
     }
 	
 	/// <summary>
-	/// Ticks every 0.1 s instead of every frame, so TimeChanging (0.01) runs out on every tick and
-	/// the fade moves one step per tick.
+	/// Ticks every 0.1 s instead of every frame, so the timers count 0.1 a tick, TimeChanging (0.01)
+	/// runs out on every tick and the fade moves one step per tick.
 	/// </summary>
 	IEnumerator UpdateLess()
     {
@@ -50,7 +50,7 @@ public class InvsblObj : MonoBehaviour {
         {
             if (!StartInvsbl)
             {
-                TimeToStart -= Time.deltaTime;
+                TimeToStart -= 0.1f;
                 if (TimeToStart <= 0)
                 {
                     StartInvsbl = true;
@@ -61,7 +61,7 @@ public class InvsblObj : MonoBehaviour {
                 // Hold phase: waits 0.75 s in the current state before the next transition.
                 if (!Change)
                 {
-                    timerToChange -= Time.deltaTime;
+                    timerToChange -= 0.1f;
                     if (timerToChange <= 0)
                     {
                         Change = true;
@@ -70,7 +70,7 @@ public class InvsblObj : MonoBehaviour {
                 }
                 if (Change)
                 {
-                    timerToChange -= Time.deltaTime;
+                    timerToChange -= 0.1f;
                     // Colliders switch at the start of a transition. Going invisible turns them
                     // off; going visible turns them on.
                     if (ChangeColl)

@@ -6,6 +6,8 @@ public class NewObject : MonoBehaviour
 	public float TempX;
 	public float TempY;
 	public float TempZ;
+	// Set on the original just before it is copied, so only the copy carries it.
+	public bool Copia;
 
 	void Start ()
 	{
@@ -14,16 +16,15 @@ public class NewObject : MonoBehaviour
 
 	void Decidir()
 	{
-		// The flag alternates, so the copy made below sees it set, disables itself and clears it.
-		// That way each placed object respawns only once.
-		if(FacebookManager.Instance.NewObject)
+		// The copy made below carries Copia and disables itself, whatever other objects start in
+		// between. That way each placed object respawns only once.
+		if(Copia)
 		{	
 			this.transform.gameObject.GetComponent<NewObject> ().enabled = false;
-			FacebookManager.Instance.NewObject = false;		
 		}
-		else if(!FacebookManager.Instance.NewObject == true)
+		else if(!Copia == true)
 		{
-			FacebookManager.Instance.NewObject = true;
+			Copia = true;
 
 			Vector3 change = this.transform.rotation.eulerAngles;
 			change.x = TempX;
