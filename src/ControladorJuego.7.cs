@@ -698,7 +698,7 @@ public partial class ControladorJuego : MonoBehaviour
 
 					if (!FacebookManager.Instance.ShowingFirstRouletteTuto && !Yes_No && !FacebookManager.Instance.ShowingEnergySign && !RouletteMenu && !DarPremio && !RevisarAnimPremio && !GirarRoulette && !ShopMenu) 
 					{	
-						if (hit.collider.tag == "ShopButton") 
+						if (hit1.collider.tag == "ShopButton") 
 						{
 							if (Input.GetTouch (0).phase == TouchPhase.Began || Input.GetTouch (0).phase == TouchPhase.Moved) 
 							{
@@ -719,7 +719,7 @@ public partial class ControladorJuego : MonoBehaviour
 					
 					if (!FacebookManager.Instance.ShowingFirstRouletteTuto && !Yes_No && !FacebookManager.Instance.ShowingEnergySign && !RouletteMenu && !DarPremio && !RevisarAnimPremio && !GirarRoulette && !ShopMenu) 
 					{
-						if (hit.collider.tag == "ShopButton") 
+						if (hit1.collider.tag == "ShopButton") 
 						{
 							if (Input.GetTouch (0).phase == TouchPhase.Ended) 
 							{

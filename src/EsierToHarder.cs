@@ -115,12 +115,12 @@ public class EsierToHarder : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().center = new Vector2(gameObject.GetComponent<BoxCollider>().center.x, CenterAct - 0.2f);
                 CenterAct = gameObject.GetComponent<BoxCollider>().center.y;
             }
-            if (DirRight && CenterAct > CenterIni)
+            if (!DirVer && DirRight && CenterAct > CenterIni)
             {
                 gameObject.GetComponent<BoxCollider>().center = new Vector2(CenterAct - 0.2f, gameObject.GetComponent<BoxCollider>().center.y);
                 CenterAct = gameObject.GetComponent<BoxCollider>().center.x;
             }
-            if (!DirRight && CenterAct < CenterIni)
+            if (!DirVer && !DirRight && CenterAct < CenterIni)
             {
                 gameObject.GetComponent<BoxCollider>().center = new Vector2(CenterAct + 0.2f, gameObject.GetComponent<BoxCollider>().center.y);
                 CenterAct = gameObject.GetComponent<BoxCollider>().center.x;

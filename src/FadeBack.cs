@@ -11,9 +11,9 @@ public class FadeBack : MonoBehaviour {
 		get {
 			if(_instance == null)
 			{
-				// A new object has no SpriteRenderer, so Awake cannot find Back unless the object
-				// already has one.
+				// A new object is given the SpriteRenderer that Awake takes as Back.
 				GameObject g = new GameObject("FadeBack");
+				g.AddComponent<SpriteRenderer>();
 				g.AddComponent<FadeBack>();
 			}
 			return _instance;

@@ -17,7 +17,12 @@ public class FadeScreen : MonoBehaviour {
 			get {
 				if(_instance == null)
 				{
+					// A new object is given the renderer and the child camera that Awake takes.
 					GameObject g = new GameObject("FadeScreen");
+					g.AddComponent<SpriteRenderer>();
+					GameObject cam = new GameObject("FadeCamera");
+					cam.AddComponent<Camera>();
+					cam.transform.parent = g.transform;
 					g.AddComponent<FadeScreen>();
 				}
 				return _instance;

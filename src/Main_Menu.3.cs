@@ -96,7 +96,7 @@ public partial class Main_Menu : MonoBehaviour {
 							// Touching the background returns every prompt button to its resting
 							// scale. A finger dragged off a pressed button therefore un-highlights
 							// it and does not trigger it on release.
-							if (Input.GetTouch (0).phase == TouchPhase.Began || Input.GetTouch (0).phase == TouchPhase.Stationary) {
+							if (Input.GetTouch (0).phase == TouchPhase.Began || Input.GetTouch (0).phase == TouchPhase.Moved || Input.GetTouch (0).phase == TouchPhase.Stationary) {
 								SaveButton.transform.gameObject.transform.localScale = new Vector2 (NoSeleccionado, NoSeleccionado); 
 								LoadButton.transform.gameObject.transform.localScale = new Vector2 (NoSeleccionado, NoSeleccionado); 
 								CancelSync.transform.gameObject.transform.localScale = new Vector2 (NoSeleccionado, NoSeleccionado); 	
