@@ -30,64 +30,56 @@ public partial class ControladorJuego : MonoBehaviour
             this.MonedasARestar = 300;
             // The new count is based on the in-memory Slows field, not re-read from PlayerPrefs.
             // If that field is stale, the saved count would be stale too.
-            int num = this.Slows + 2;
-            PlayerPrefs.SetInt("Slows", num);
+            PlayerPrefs.SetInt("Slows", this.Slows + 2);
         }
         if (SelectSlowx4)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 400;
-            int num2 = this.Slows + 4;
-            PlayerPrefs.SetInt("Slows", num2);
+            PlayerPrefs.SetInt("Slows", this.Slows + 4);
         }
         if (SelectShieldx2)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 300;
-            int num3 = this.Shields + 2;
-            PlayerPrefs.SetInt("Shields", num3);
+            PlayerPrefs.SetInt("Shields", this.Shields + 2);
         }
         if (SelectShieldx4)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 400;
-            int num4 = this.Shields + 4;
-            PlayerPrefs.SetInt("Shields", num4);
+            PlayerPrefs.SetInt("Shields", this.Shields + 4);
         }
         if (SelectRevivesx1)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 200;
-            int num5 = this.Revives + 1;
-            PlayerPrefs.SetInt("Revives", num5);
+            PlayerPrefs.SetInt("Revives", this.Revives + 1);
         }
         if (SelectRevivesx2)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 350;
-            int num6 = this.Revives + 2;
-            PlayerPrefs.SetInt("Revives", num6);
+            PlayerPrefs.SetInt("Revives", this.Revives + 2);
         }
         if (SelectKeyx1)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 10000;
-            int num7 = this.Keys + 1;
-            PlayerPrefs.SetInt("Keys", num7);
+            PlayerPrefs.SetInt("Keys", this.Keys + 1);
         }
         if (SelectKeyx2)
         {
             this.RestarMonedas = true;
             this.MonedasIniciales = this.Monedas;
             this.MonedasARestar = 19000;
-            int num8 = this.Keys + 2;
-            PlayerPrefs.SetInt("Keys", num8);
+            PlayerPrefs.SetInt("Keys", this.Keys + 2);
         }
         if (SelectEnergyx50)
         {
@@ -110,102 +102,86 @@ public partial class ControladorJuego : MonoBehaviour
             // Gems are read and written straight through PlayerPrefs, with no cached field. The
             // affordability check was already done when the prompt opened, by comparing against
             // the same price, so the result stays at zero or above unless gems changed in between.
-            int num9 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num9 - 500);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 500);
             // Writing 0 to a "...Lock" key marks that trail as unlocked.
             PlayerPrefs.SetInt("DoubleTraceLock", 0);
         }
         if (SelectDogSteps)
         {
-            int num10 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num10 - 1000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 1000);
             PlayerPrefs.SetInt("DogStepLock", 0);
         }
         if (SelectBubles)
         {
-            int num11 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num11 - 1000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 1000);
             PlayerPrefs.SetInt("BublesLock", 0);
         }
         if (SelectGhosts)
         {
-            int num12 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num12 - 1000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 1000);
             PlayerPrefs.SetInt("GhostsLock", 0);
         }
         if (SelectInfinite)
         {
-            int num13 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num13 - 1000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 1000);
             PlayerPrefs.SetInt("InfiniteLock", 0);
         }
         if (SelectHippie)
         {
-            int num14 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num14 - 1000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 1000);
             PlayerPrefs.SetInt("HippieLock", 0);
         }
         if (SelectWings)
         {
-            int num15 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num15 - 2000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 2000);
             PlayerPrefs.SetInt("WingsLock", 0);
         }
         if (SelectDolphins)
         {
-            int num16 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num16 - 2000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 2000);
             PlayerPrefs.SetInt("DolphinsLock", 0);
         }
         if (SelectSpaceShip)
         {
-            int num17 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num17 - 2000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 2000);
             PlayerPrefs.SetInt("SpaceShipLock", 0);
         }
         if (SelectSun)
         {
-            int num18 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num18 - 2000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 2000);
             PlayerPrefs.SetInt("SunLock", 0);
         }
         if (SelectMask)
         {
-            int num19 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num19 - 2000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 2000);
             PlayerPrefs.SetInt("MaskLock", 0);
         }
         if (SelectDrops)
         {
-            int num20 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num20 - 2000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 2000);
             PlayerPrefs.SetInt("DropsLock", 0);
         }
         if (SelectDarkSkull)
         {
-            int num21 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num21 - 3000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 3000);
             PlayerPrefs.SetInt("DarkSkullLock", 0);
         }
         if (SelectWhiteSkull)
         {
-            int num22 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num22 - 3000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 3000);
             PlayerPrefs.SetInt("WhiteSkullLock", 0);
         }
         if (SelectPinkFlower)
         {
-            int num23 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num23 - 3000);
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 3000);
             PlayerPrefs.SetInt("PinkFlowerLock", 0);
         }
         // The skin chest costs 200 gems and starts its reward coroutine on this MonoBehaviour. If
         // this object is disabled or destroyed, the coroutine stops with it.
         if (this.SelectSkinChest)
         {
-            int num24 = PlayerPrefs.GetInt("Gemas");
-            PlayerPrefs.SetInt("Gemas", num24 - 200);
-            base.StartCoroutine(SkinChest.Instance.GiveSkinReward());
+            PlayerPrefs.SetInt("Gemas", PlayerPrefs.GetInt("Gemas") - 200);
+            StartCoroutine(SkinChest.Instance.GiveSkinReward());
         }
         // For every purchase except the skin chest, the skins panel is toggled off and on again,
         // and shop input is restored here. The chest path leaves ShopYesNoMenu set and shop
@@ -397,7 +373,7 @@ public partial class ControladorJuego : MonoBehaviour
             // prize was settled.
             if (!this.SumarMonedasPremio)
             {
-                base.StartCoroutine(this.GirarRouletteCOR());
+                StartCoroutine(this.GirarRouletteCOR());
                 this.PrimerGiroDado = false;
                 // The spin time is saved through a message to the object tagged
                 // "ControladorRuleta". FindGameObjectWithTag returns null when no object carries
@@ -408,8 +384,7 @@ public partial class ControladorJuego : MonoBehaviour
                 // is still rising.
                 if (PlayerPrefs.GetInt("SpinsDone") < 100)
                 {
-                    int num = PlayerPrefs.GetInt("SpinsDone") + 1;
-                    PlayerPrefs.SetInt("SpinsDone", num);
+                    PlayerPrefs.SetInt("SpinsDone", PlayerPrefs.GetInt("SpinsDone") + 1);
                     FacebookManager.Instance.CheckAchiv_Spins();
                 }
             }
@@ -438,8 +413,7 @@ public partial class ControladorJuego : MonoBehaviour
             }
             // The revive count is taken from the Revives field. Nothing here checks that it is
             // above zero, so the caller must only offer a revive when one is available.
-            int num = this.Revives - 1;
-            PlayerPrefs.SetInt("Revives", num);
+            PlayerPrefs.SetInt("Revives", this.Revives - 1);
             this.Revivir();
             this.Yes_No = false;
             this.AvisoYesNo.SetActive(false);
