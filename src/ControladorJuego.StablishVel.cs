@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 
-//SE ENCARGA DE CONTROLAR LA GENERACI?N DE CADA PARTE DEL NIVEL, AS? COMO DE LA HUD
+//SE ENCARGA DE CONTROLAR LA GENERACIÓN DE CADA PARTE DEL NIVEL, ASÍ COMO DE LA HUD
 public partial class ControladorJuego : MonoBehaviour
 {
 
