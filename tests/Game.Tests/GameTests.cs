@@ -75,7 +75,7 @@ static class Run
 public class GameTests
 {
 	[Fact]
-	public void J25_HoldingTheStartPadGivesReadyThenGo()
+	public void HoldingTheStartPadGivesReadyThenGo()
 	{
 		Run.Endless();
 		Play.Do("hold Inicio");
@@ -92,7 +92,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J26_AWallEndsTheRun()
+	public void AWallEndsTheRun()
 	{
 		Run.Endless();
 		Run.Go();
@@ -105,7 +105,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J26_TurnTriggersTurnTheRig()
+	public void TurnTriggersTurnTheRig()
 	{
 		Run.Endless();
 		Run.Go();
@@ -116,7 +116,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J27_PickupsRaiseTheirPrefs()
+	public void PickupsRaiseTheirPrefs()
 	{
 		Run.Endless(null, ("Gemas", 10), ("Slows", 0));
 		Run.Go();
@@ -130,7 +130,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J29_SlowIsSpentAndRefusedWithNoneInStock()
+	public void SlowIsSpentAndRefusedWithNoneInStock()
 	{
 		Run.Endless(null, ("Slows", 1));
 		Run.Go();
@@ -145,7 +145,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J33_SurvivingUnlocksLevelsAndTheFogComesAndGoes()
+	public void SurvivingUnlocksLevelsAndTheFogComesAndGoes()
 	{
 		Run.Endless(null, ("Energy", 100), ("Sonido", 0));
 		Run.Go();
@@ -162,7 +162,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J34_TheFirstGameOverTeachesTheReviveThenReviveSpendsOneAndTheRunGoesOn()
+	public void TheFirstGameOverTeachesTheReviveThenReviveSpendsOneAndTheRunGoesOn()
 	{
 		Run.Endless(null, ("FirstGameOverDone", 0), ("Revives", 3));
 		Run.Lose();
@@ -190,7 +190,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J35_ExitReturnsToAWorkingMenu()
+	public void ExitReturnsToAWorkingMenu()
 	{
 		Run.Endless();
 		Run.Lose();
@@ -207,7 +207,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J31_FinishingALevelPaysItsStarsAndCoinsAndRecordsThem()
+	public void FinishingALevelPaysItsStarsAndCoinsAndRecordsThem()
 	{
 		Run.Level("BotonNivel03", ("Bloqueo01_04", 0), ("Monedas", 0), ("FirstRoulleteDone", 1));
 		Run.Finish();
@@ -217,7 +217,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J35_NextLoadsTheNextUnlockedBoardAndExitAfterARefusedNextGoesToTheMenu()
+	public void NextLoadsTheNextUnlockedBoardAndExitAfterARefusedNextGoesToTheMenu()
 	{
 		Run.Level("BotonNivel03", ("Bloqueo01_04", 0), ("Bloqueo01_06", 0), ("FirstRoulleteDone", 1));
 		Run.Finish();
@@ -242,7 +242,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J35_RestartAsksFirstAndIsRefusedWithTooLittleEnergy()
+	public void RestartAsksFirstAndIsRefusedWithTooLittleEnergy()
 	{
 		Run.Endless(null, ("Energy", 10), ("FirstRoulleteDone", 1));
 		Run.Go();
@@ -266,7 +266,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J32_ResultsScoreAdventureAndPayModesInCoinsAndSeconds()
+	public void ResultsScoreAdventureAndPayModesInCoinsAndSeconds()
 	{
 		Run.AdventureResults(("FirstRoulleteDone", 1));
 		Assert.Equal(2, PlayerPrefs.GetInt("CurrentScore"));
@@ -287,7 +287,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J30_TheAdventureMultiplierClimbsToFiveAndAHitLosesItInsteadOfTheRun()
+	public void TheAdventureMultiplierClimbsToFiveAndAHitLosesItInsteadOfTheRun()
 	{
 		Run.Endless(null, ("Energy", 100));
 		Run.Go();
@@ -303,7 +303,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J28_ThePuzzleStopGivesTheTreasureWhenSolvedInTimeAndTheRunGoesOnEitherWay()
+	public void ThePuzzleStopGivesTheTreasureWhenSolvedInTimeAndTheRunGoesOnEitherWay()
 	{
 		foreach (bool solve in new[] { true, false })
 		{
@@ -338,7 +338,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J39_SlideTutorialsBlockTheStartAndAreSavedOnlyWhenTicked()
+	public void SlideTutorialsBlockTheStartAndAreSavedOnlyWhenTicked()
 	{
 		Run.Level("BotonNivel02", ("Bloqueo01_12", 0));
 		Assert.True(Play.Find("Tuto0102EN").activeSelf);
@@ -372,7 +372,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J38_TheFirstRunTutorialWalksItsStepsAndRestartsOnAMistake()
+	public void TheFirstRunTutorialWalksItsStepsAndRestartsOnAMistake()
 	{
 		Menu.Open(("Shields", 1), ("Slows", 1));
 		Menu.Press("Jugar");

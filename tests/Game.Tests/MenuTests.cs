@@ -5,7 +5,7 @@ using Xunit;
 public class MenuTests
 {
 	[Fact]
-	public void J03_PlayLoadsAdventureAndIsRefusedWithLowEnergy()
+	public void PlayLoadsAdventureAndIsRefusedWithLowEnergy()
 	{
 		Menu.Open(("Energy", 9));
 		Menu.Press("Jugar");
@@ -24,7 +24,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J04_LevelButtonLoadsItsBoardAndIsRefusedWithLowEnergy()
+	public void LevelButtonLoadsItsBoardAndIsRefusedWithLowEnergy()
 	{
 		Menu.Open(("Bloqueo01_12", 0), ("Energy", 4));
 		Menu.Press("Misiones");
@@ -43,7 +43,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J05_KeyUnlocksALockedLevelOrOffersToGetOne()
+	public void KeyUnlocksALockedLevelOrOffersToGetOne()
 	{
 		Menu.Open(("Keys", 0));
 		Menu.Press("Misiones");
@@ -64,7 +64,7 @@ public class MenuTests
 	[Theory]
 	[InlineData("BotonRace", "EasyButtonPress", 20, "EasyMode", "MessGM")]
 	[InlineData("BotonSpace", "NinjaButtonPress", 70, "NinjaMode", "MessSpaceMode")]
-	public void J06_J07_ModesOpenFromTheirAdventureTime(string mode, string difficulty, int end01, string flag, string refusal)
+	public void ModesOpenFromTheirAdventureTime(string mode, string difficulty, int end01, string flag, string refusal)
 	{
 		Menu.Open(("End01", end01 - 1));
 		Menu.Press("GameModePress");
@@ -82,7 +82,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J15_SoundAndVibrationToggles()
+	public void SoundAndVibrationToggles()
 	{
 		Menu.Open();
 		Menu.Press("SettingsButtonPressed");
@@ -97,7 +97,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J16_LanguageSwitchesTheMenuTexts()
+	public void LanguageSwitchesTheMenuTexts()
 	{
 		Menu.Open();
 		Menu.Press("SettingsButtonPressed");
@@ -111,7 +111,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J17_HelpSlidesAndCreditLinks()
+	public void HelpSlidesAndCreditLinks()
 	{
 		Menu.Open();
 		Menu.Press("HelpButtonPressed");
@@ -126,7 +126,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J22_RatePromptAfterFiveGames()
+	public void RatePromptAfterFiveGames()
 	{
 		Menu.Open(("GamePlayedTimes", 5));
 		Assert.True(Play.FM.YesNoRate);
@@ -142,7 +142,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J23_BackAtTheRootSendsNotificationsAndQuits()
+	public void BackAtTheRootSendsNotificationsAndQuits()
 	{
 		Menu.Open(("Energy", 90));
 		Menu.Press("SettingsButtonPressed");
@@ -155,7 +155,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J24_EnergyBoughtToFullStopsTheBlinkingAndTheRefillClock()
+	public void EnergyBoughtToFullStopsTheBlinkingAndTheRefillClock()
 	{
 		Menu.Open(("Energy", 10), ("Monedas", 3500), ("FirstShopDone", 1));
 		Assert.True(PlayerPrefs.HasKey("HoraASeguirEnergy"));
@@ -174,7 +174,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J24_EnergyRefillsInTheMenuAfterARunOnePointAMinuteWithCatchUp()
+	public void EnergyRefillsInTheMenuAfterARunOnePointAMinuteWithCatchUp()
 	{
 		Run.Endless(null, ("Energy", 50));
 		Run.Lose();

@@ -11,7 +11,7 @@ public class RewardTests
 	[InlineData(null, 75)]
 	[InlineData("skipped", 5)]
 	[InlineData("none", 5)]
-	public void J08_OnlyAWholeFreeVideoRefillsEnergyAndClosesThePrompt(string ads, int energy)
+	public void OnlyAWholeFreeVideoRefillsEnergyAndClosesThePrompt(string ads, int energy)
 	{
 		Menu.Open(("Energy", 5));
 		Advertisement.Ads = ads;
@@ -34,7 +34,7 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void J36_TheScoreChestPaysOnceAndIsThenEmpty()
+	public void TheScoreChestPaysOnceAndIsThenEmpty()
 	{
 		Run.AdventureResults(("FirstRoulleteDone", 1), ("Monedas", 0));
 		var chests = Play.Script<ChestsManager>();
@@ -53,7 +53,7 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void J36_TheGemChestOpensOnlyAfterAWholeVideo()
+	public void TheGemChestOpensOnlyAfterAWholeVideo()
 	{
 		foreach (string ads in new[] { "skipped", null })
 		{
@@ -82,7 +82,7 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void J37_OneFreeSpinAnHourThenPaidSpinsForTwentyGems()
+	public void OneFreeSpinAnHourThenPaidSpinsForTwentyGems()
 	{
 		Run.AdventureResults(("FirstRoulleteDone", 1), ("Monedas", 0), ("Gemas", 25));
 		var juego = ControladorJuego.Instance;
@@ -113,7 +113,7 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void J40_TheRouletteTutorialBlocksTheChestsAndEndsOnTheFirstSpin()
+	public void TheRouletteTutorialBlocksTheChestsAndEndsOnTheFirstSpin()
 	{
 		Run.AdventureResults(("Monedas", 0));
 		var tutorial = Play.Script<TutorialRoullette>();

@@ -8,7 +8,7 @@ using Xunit;
 public class ShopTests
 {
 	[Fact]
-	public void J09_BuyingSlowsCountsTheCoinsDownAndIsRefusedWithTooFew()
+	public void BuyingSlowsCountsTheCoinsDownAndIsRefusedWithTooFew()
 	{
 		Menu.Open(("Monedas", 1000), ("Slows", 0), ("FirstShopDone", 1));
 		Menu.Press("ShopButtonPressed");
@@ -27,7 +27,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J10_CoinPacksAreCreditedOnlyWhenPaid()
+	public void CoinPacksAreCreditedOnlyWhenPaid()
 	{
 		Menu.Open(("Monedas", 500), ("FirstShopDone", 1));
 		Menu.Press("ShopButtonPressed");
@@ -42,7 +42,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J09_J10_TheInGameShopOpensFromTheReviveSignAndSellsItemsAndCoins()
+	public void TheInGameShopOpensFromTheReviveSignAndSellsItemsAndCoins()
 	{
 		Run.Endless(null, ("FirstGameOverDone", 1), ("Revives", 0), ("Monedas", 1000), ("FirstShopDone", 1), ("FirstRoulleteDone", 1));
 		Run.Lose();
@@ -67,7 +67,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J11_J13_SkinBoughtWithGemsIsEquipped()
+	public void SkinBoughtWithGemsIsEquipped()
 	{
 		Menu.Open(("Gemas", 600), ("FirstShopDone", 1));
 		Menu.Press("ShopButtonPressed");
@@ -84,7 +84,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J13_TheRunDrawsOnlyTheChosenTrail()
+	public void TheRunDrawsOnlyTheChosenTrail()
 	{
 		Run.Endless(null, ("DogStepRed", 1));
 		Run.Go();
@@ -95,7 +95,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J12_SkinChestGivesDoubleTraceFirst()
+	public void SkinChestGivesDoubleTraceFirst()
 	{
 		Menu.Open(("Gemas", 250), ("FirstShopDone", 1));
 		Menu.Press("ShopButtonPressed");
@@ -107,7 +107,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J14_FirstShopTutorialGivesAFreeSkin()
+	public void FirstShopTutorialGivesAFreeSkin()
 	{
 		Menu.Open(("Gemas", 50));
 		Menu.Press("ShopButtonPressed");
@@ -125,7 +125,7 @@ public class ShopTests
 public class GoogleTests
 {
 	[Fact]
-	public void J18_SignInShowsTheGoogleButtonsAndSignOutForgetsAutoSignIn()
+	public void SignInShowsTheGoogleButtonsAndSignOutForgetsAutoSignIn()
 	{
 		Menu.Open();
 		Menu.Press("GpgInButtonPressed");
@@ -147,7 +147,7 @@ public class GoogleTests
 	}
 
 	[Fact]
-	public void J19_ARecordReachesTheLeaderboardOnlyWhenSignedIn()
+	public void ARecordReachesTheLeaderboardOnlyWhenSignedIn()
 	{
 		foreach (bool signedIn in new[] { false, true })
 		{
@@ -167,7 +167,7 @@ public class GoogleTests
 	}
 
 	[Fact]
-	public void J20_ASecondDeviceLoadsTheCloudProgress()
+	public void ASecondDeviceLoadsTheCloudProgress()
 	{
 		Menu.Open(("Keys", 1), ("Monedas", 900), ("Gemas", 2000), ("FirstShopDone", 1));
 		string cloud = PlayGamesPlatform.StoreFolder;
@@ -196,7 +196,7 @@ public class GoogleTests
 	}
 
 	[Fact]
-	public void J20_AnotherAccountOnThisDeviceAsksToChangeUser()
+	public void AnotherAccountOnThisDeviceAsksToChangeUser()
 	{
 		foreach (bool change in new[] { true, false })
 		{
@@ -232,7 +232,7 @@ public class GoogleTests
 public class FacebookTests
 {
 	[Fact]
-	public void J21_LoginShowsTheGreetingAndLogoutClearsIt()
+	public void LoginShowsTheGreetingAndLogoutClearsIt()
 	{
 		Menu.Open();
 		FB.AccountFirstName = "Ana";

@@ -5,7 +5,7 @@ using Xunit;
 public class SplashTests
 {
 	[Fact]
-	public void J01_FirstRunChoosesLanguageThenLaterStartsGoOnByThemselves()
+	public void FirstRunChoosesLanguageThenLaterStartsGoOnByThemselves()
 	{
 		string prefs = Path.GetTempFileName();
 		File.Delete(prefs);
@@ -40,7 +40,7 @@ public class SplashTests
 	}
 
 	[Fact]
-	public void J02_DefaultsAreWrittenOnce()
+	public void DefaultsAreWrittenOnce()
 	{
 		string prefs = Path.GetTempFileName();
 		File.Delete(prefs);
