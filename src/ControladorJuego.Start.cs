@@ -79,7 +79,7 @@ public partial class ControladorJuego : MonoBehaviour
         Monedas = PlayerPrefs.GetInt("Monedas");
         Keys = PlayerPrefs.GetInt("Keys");
         Revives = PlayerPrefs.GetInt("Revives");
-        Slows = PlayerPrefs.GetInt("Slows");;
+        Slows = PlayerPrefs.GetInt("Slows");
         Shields = PlayerPrefs.GetInt("Shields");
 
         RedBack.SetActive(false);
